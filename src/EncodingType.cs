@@ -1,0 +1,99 @@
+using System;
+using System.Text;
+using System.IO;
+
+namespace IXVENIX
+{
+    public class EncodingType
+    {
+        public static Encoding GetType(string FILE_NAME)
+        {
+            FileStream fs = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read);
+            Encoding r = GetType(fs);
+            fs.Close();
+            return r;
+        }
+
+        /// <summary>
+        /// Reads the whole stream to choose an encoding, falling back to Encoding.Default when no
+        /// rule matches.
+        /// </summary>
+        public static Encoding GetType(FileStream fs)
+        {
+
+            byte[] Unicode = new byte[] { 0xFF, 0xFE, 0x41 };
+            byte[] UnicodeBIG = new byte[] { 0xFE, 0xFF, 0x00 };
+            byte[] UTF8 = new byte[] { 0xEF, 0xBB, 0xBF }; //带BOM
+            Encoding reVal = Encoding.Default;
+
+            BinaryReader r = new BinaryReader(fs, System.Text.Encoding.Default);
+            int int32_1;
+            // A length above int.MaxValue fails to parse and leaves 0, so no bytes are read.
+            int.TryParse(fs.Length.ToString(), out int32_1);
+            byte[] ss = r.ReadBytes(int32_1);
+            // The UTF-8 scan runs before the BOM checks. Plain ASCII bytes pass it, so an ASCII
+            // file is reported as UTF-8.
+            if (IsUTF8Bytes(ss) || (ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
+            {
+                reVal = Encoding.UTF8;
+            }
+            else if (ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
+            {
+                reVal = Encoding.BigEndianUnicode;
+            }
+            else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+            {
+                reVal = Encoding.Unicode;
+            }
+            r.Close();
+            return reVal;
+
+        }
+
+        /// <summary>
+        /// charByteCounter holds the bytes still expected for the current character, counting the
+        /// lead byte as 1.
+        /// </summary>
+        private static bool IsUTF8Bytes(byte[] data)
+        {
+            int charByteCounter = 1;//计算当前正分析的字符应还有的字节数 
+            byte curByte;//当前分析的字节. 
+            for (int i = 0; i < data.Length; i++)
+            {
+                curByte = data[i];
+                if (charByteCounter == 1)
+                {
+                    if (curByte >= 0x80)
+                    {
+                        //判断当前 
+                        while (((curByte <<= 1) & 0x80) != 0)
+                        {
+                            charByteCounter++;
+                        }
+                        //标记位首位若为非0 则至少以2个1开始 如:110XXXXX...........1111110X 
+                        if (charByteCounter == 1 || charByteCounter > 6)
+                        {
+                            return false;
+                        }
+                    }
+                }
+                else
+                {
+                    //若是UTF-8 此时第一位必须为1 
+                    if ((curByte & 0xC0) != 0x80)
+                    {
+                        return false;
+                    }
+                    charByteCounter--;
+                }
+            }
+            // Throws, rather than returning false, when the data ends partway through a multi-byte
+            // character.
+            if (charByteCounter > 1)
+            {
+                throw new Exception("非预期的byte格式");
+            }
+            return true;
+        }
+    }
+}
