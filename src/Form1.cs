@@ -19,13 +19,7 @@ namespace IXVENIX
     public partial class Form1 : System.Windows.Forms.Form
     {
         private string strZYBG = "";
-        /// <summary>
-        /// The open and save paths are static, so every Form1 instance shares them. They are set by
-        /// open() and save() and emptied by button26_Click.
-        /// </summary>
-        private static string filePathOpen;
         public string filePathCB;
-        private static string filePathSave;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
@@ -239,15 +233,6 @@ namespace IXVENIX
         private TextBox textBox3;
         private TextBox textBox26;
         private CheckBox checkBox5;
-        /// <summary>
-        /// Static and starts out null. It must be assigned a list before ProcessDirectory runs, or
-        /// the first Add throws.
-        /// </summary>
-        private static ArrayList fileNames;
-        /// <summary>
-        /// Public and static. Form1_Load assigns it once Form2's dialog has closed.
-        /// </summary>
-        public static string strCurrentDirectory;
         private TabPage tabPage30;
         private GroupBox groupBox15;
         private Label label21;
@@ -260,7 +245,6 @@ namespace IXVENIX
         private TextBox textBox31;
         private RadioButton radioButton1;
         private RadioButton radioButton2;
-        private TextBox textBox32;
         private Button button33;
         private TextBox textBox38;
         private Button button34;
