@@ -41,9 +41,8 @@ namespace IXVENIX
         private void deleteCX()
         {
             string dir = textBox7.Text.Trim(); //文件目录
-            // Requires an absolute drive path such as C:\data, with ":\" after at least one
-            // character.
-            if (dir.IndexOf(":\\") > 0)
+            // Requires an absolute path.
+            if (Path.IsPathRooted(dir))
             {
                 DirectoryInfo theFolder = new DirectoryInfo(dir);
                 if (theFolder.Exists)
@@ -141,7 +140,7 @@ namespace IXVENIX
                             }
                             richTextBox9.Text = "处理完成！统计结果保存在文件夹：" + dir + "\r\n";
                             MessageBox.Show("处理完成！");
-                            Process.Start(dir);
+                            try { Process.Start(dir); } catch { }
                         }
                         else
                         {
@@ -271,12 +270,12 @@ namespace IXVENIX
                             //定位第四个制表符
                             int pp4 = strLine.IndexOf("\t", pp3 + 1);
 
-                            // Field 2 (after the first tab) is compared with textBox1, field 3
-                            // with textBox28 and field 4 with textBox2. All three tests are
+                            // 互信息 (field 3) is compared with textBox1, 共现次数 (field 4)
+                            // with textBox28 and Z值 (field 2) with textBox2. All three tests are
                             // strict, so a value equal to its threshold drops the line.
-                            double hxx2 = Convert.ToDouble(strLine.Substring(pp1 + 1, pp2 - pp1 - 1));
-                            double zpj2 = Convert.ToDouble(strLine.Substring(pp3 + 1, pp4 - pp3 - 1));
-                            double gxpinshu2 = Convert.ToDouble(strLine.Substring(pp2 + 1, pp3 - pp2 - 1));
+                            double hxx2 = Convert.ToDouble(strLine.Substring(pp2 + 1, pp3 - pp2 - 1));
+                            double zpj2 = Convert.ToDouble(strLine.Substring(pp1 + 1, pp2 - pp1 - 1));
+                            double gxpinshu2 = Convert.ToDouble(strLine.Substring(pp3 + 1, pp4 - pp3 - 1));
 
                             //最后一个制表符之后是搭配词语的词性
                             string hcc = strLine.Substring(pp4 + 1, strLine.Length - pp4 - 1);//v
@@ -308,7 +307,7 @@ namespace IXVENIX
                 }
                 richTextBox9.Text = "处理完成！统计结果保存在文件夹：" + dir + "\r\n";
                 MessageBox.Show("处理完成！");
-                Process.Start(dir);
+                try { Process.Start(dir); } catch { }
             }
             else
             {
@@ -325,9 +324,8 @@ namespace IXVENIX
             string dir = textBox40.Text.Trim(); //文件目录
             //保存结果文件夹路径
             string resultpath = textBox36.Text.Trim() + @"\"; //文件目录
-            // Both paths must contain ":\" after at least one character, that is, they must be
-            // absolute drive paths.
-            if (dir.IndexOf(":\\") > 0 && resultpath.IndexOf(":\\") > 0)
+            // Both paths must be absolute.
+            if (Path.IsPathRooted(dir) && Path.IsPathRooted(resultpath))
             {
                 DirectoryInfo theFolder = new DirectoryInfo(dir);
                 if (theFolder.Exists)
@@ -446,7 +444,7 @@ namespace IXVENIX
                             ht5.Clear();
                             htpx4.Clear();
                             string s = file.ToString();
-                            int k = s.LastIndexOf("\\");//获取最后一个反斜杠"\"的位置
+                            int k = s.LastIndexOfAny(new char[] { '\\', '/' });//获取最后一个路径分隔符的位置
                             int br = s.IndexOf(".", k + 1);
                             // The node word is the file name up to its first dot; for example,
                             // C:\r\好.txt gives 好.
@@ -712,7 +710,7 @@ namespace IXVENIX
                         sWriter.Write(sb3.ToString()); sWriter.Flush(); sWriter.Close(); sb3.Remove(0, sb3.Length);
                         richTextBox9.Text = "处理完成！统计结果保存在文件夹：" + resultpath + "\r\n";
                         MessageBox.Show("处理完成！");
-                        Process.Start(resultpath);
+                        try { Process.Start(resultpath); } catch { }
                     }
                     else
                     {

@@ -257,7 +257,7 @@ namespace IXVENIX
                         strWrite = strWrite + "\r\n" + de.Key + "\t" + de.Value;
                         strWrite2 = strWrite2 + "\r\n" + de.Key + "\t" + htYYNR[de.Key] + "";
                     }
-                    objWriter.WriteLine(strWrite);
+                    objWriter.Write(strWrite);
 
                     objWriter.Flush();
                     objWriter.Close();
@@ -277,7 +277,7 @@ namespace IXVENIX
                     {
                         strWrite = strWrite + "\r\n" + de.Key + "\t" + de.Value;
                     }
-                    objWriter.WriteLine(strWrite);
+                    objWriter.Write(strWrite);
 
                     objWriter.Flush();
                     objWriter.Close();

@@ -46,10 +46,9 @@ namespace IXVENIX
             // Later paths add "\\" again, which gives a doubled separator that Windows path
             // handling accepts.
             string resultsDir = textBox12.Text.Trim() + "\\"; //检索结果路径            
-            // Both paths must contain ":\" after at least one character, which means a
-            // drive-letter path; a UNC path such as \\host\share fails. resultsDir already has a
-            // backslash appended, so a bare "D:" passes.
-            if (copusDir.IndexOf(":\\") > 0 && resultsDir.IndexOf(":\\") > 0)
+            // Both paths must be absolute. resultsDir already has a backslash appended, which
+            // counts as rooted on Windows but not under Mono.
+            if (Path.IsPathRooted(copusDir) && Path.IsPathRooted(resultsDir))
             {
                 DirectoryInfo dirInfo = new DirectoryInfo(copusDir);
                 if (dirInfo.Exists == true)
@@ -363,7 +362,7 @@ namespace IXVENIX
                             // different subfolders therefore target the same copy in each result
                             // folder, and CopyTo with overwrite and FileMode.Create let the later
                             // file replace the earlier one.
-                            int intWJMfx = strFilePath.LastIndexOf("\\");
+                            int intWJMfx = strFilePath.LastIndexOfAny(new char[] { '\\', '/' });
                             string strWJFextractFilename = strFilePath.Substring(intWJMfx + 1, strFilePath.Length - intWJMfx - 1);
                             // One flag per category per file. The first match copies or marks the
                             // file and adds one to that category's document count; later matches
@@ -1733,7 +1732,7 @@ namespace IXVENIX
                         this.richTextBox10.Text = "处理完成！统计结果保存在文件夹：" + resultsDir;
                         MessageBox.Show("处理完成！");
                         // Passing a folder path to Process.Start opens it in the Windows shell.
-                        System.Diagnostics.Process.Start(resultsDir);
+                        try { System.Diagnostics.Process.Start(resultsDir); } catch { }
                         this.dataGridView1.Visible = false;
                         this.richTextBox10.Visible = true;
                         // strZYBG is a field, so the summary stays available after this method

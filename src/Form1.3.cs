@@ -34,9 +34,8 @@ namespace IXVENIX
       // The trailing backslash lets report file names be appended directly below.
       string stroutput = textBox18.Text.Trim() + "\\";
 
-      // Both paths must contain ":\" after at least one character. Drive-letter paths such as
-      // C:\corpus pass; relative and UNC paths are rejected.
-      if (strInput.IndexOf(":\\") > 0 && stroutput.IndexOf(":\\") > 0)
+      // Both paths must be absolute; relative paths are rejected.
+      if (Path.IsPathRooted(strInput) && Path.IsPathRooted(stroutput))
       {
         DirectoryInfo my1 = new DirectoryInfo(strInput);
         if (my1.Exists)
@@ -1090,7 +1089,7 @@ namespace IXVENIX
             richTextBox4.Text = strZYBG;
             MessageBox.Show("处理完成！");
             // Opens the output folder in the Windows shell.
-            Process.Start(stroutput);
+            try { Process.Start(stroutput); } catch { }
             return;
           }
           else

@@ -34,9 +34,8 @@ namespace IXVENIX
             string path1 = textBox26.Text.Trim();
             string path2 = textBox20.Text.Trim();
             string path3 = textBox3.Text.Trim() + "\\";
-            // Each path must contain ":\" after its first character, i.e. a drive-qualified path.
-            // Otherwise nothing is computed.
-            if (path1.IndexOf(":\\") > 0 && path2.IndexOf(":\\") > 0 && path3.IndexOf(":\\") > 0)
+            // Each path must be absolute. Otherwise nothing is computed.
+            if (Path.IsPathRooted(path1) && Path.IsPathRooted(path2) && Path.IsPathRooted(path3))
             {
                 int i = 0;
                 if (textBox33.Text.Trim() != "")
@@ -67,12 +66,12 @@ namespace IXVENIX
                 {
                     i = 10000000;
                 }
-                int q = path1.LastIndexOf("\\");
+                int q = path1.LastIndexOfAny(new char[] { '\\', '/' });
                 // The name is the file name minus its last four characters, e.g.
                 // "C:\\data\\corpusA.txt" gives "corpusA". Names feed column headers and output
                 // file names.
                 string name1 = path1.Substring(q + 1, path1.Length - q - 5);
-                q = path2.LastIndexOf("\\");
+                q = path2.LastIndexOfAny(new char[] { '\\', '/' });
                 string name2 = path2.Substring(q + 1, path2.Length - q - 5);
                 int m = 1;
                 // The encoding is detected per file, so the two lists may be saved in different
@@ -328,7 +327,7 @@ namespace IXVENIX
             string path1 = textBox26.Text.Trim();
             string path2 = textBox20.Text.Trim();
             string path3 = textBox3.Text.Trim() + "\\";
-            if (path1.IndexOf(":\\") > 0 && path2.IndexOf(":\\") > 0 && path3.IndexOf(":\\") > 0)
+            if (Path.IsPathRooted(path1) && Path.IsPathRooted(path2) && Path.IsPathRooted(path3))
             {
                 int i = 9999999;
                 if (textBox33.Text.Trim() != "")
@@ -353,9 +352,9 @@ namespace IXVENIX
                 Hashtable htT1 = new Hashtable();
                 StringBuilder sb = new StringBuilder(500);
                 sb.EnsureCapacity(sb.Capacity);
-                int q = path1.LastIndexOf("\\");
+                int q = path1.LastIndexOfAny(new char[] { '\\', '/' });
                 string name1 = path1.Substring(q + 1, path1.Length - q - 5);
-                q = path2.LastIndexOf("\\");
+                q = path2.LastIndexOfAny(new char[] { '\\', '/' });
                 string name2 = path2.Substring(q + 1, path2.Length - q - 5);
                 int m = 1;
                 code = EncodingType.GetType(path1);
@@ -629,7 +628,7 @@ namespace IXVENIX
             string path2 = textBox20.Text.Trim();
             string path3 = textBox3.Text.Trim() + "\\";
 
-            if (path1.IndexOf(":\\") > 0 && path2.IndexOf(":\\") > 0 && path3.IndexOf(":\\") > 0)
+            if (Path.IsPathRooted(path1) && Path.IsPathRooted(path2) && Path.IsPathRooted(path3))
             {
                 int i = 0;
                 if (textBox33.Text.Trim() != "")
@@ -770,9 +769,9 @@ namespace IXVENIX
                     }
                 }
                 #endregion
-                int q = path1.LastIndexOf("\\");
+                int q = path1.LastIndexOfAny(new char[] { '\\', '/' });
                 string name1 = path1.Substring(q + 1, path1.Length - q - 5);
-                q = path2.LastIndexOf("\\");
+                q = path2.LastIndexOfAny(new char[] { '\\', '/' });
                 string name2 = path2.Substring(q + 1, path2.Length - q - 5);
                 // The count is part of the file name, so a rerun with different counts creates a
                 // new file beside the earlier one.
@@ -839,7 +838,7 @@ namespace IXVENIX
                 richTextBox2.Text = "共独用处理完成！\r\n\r\n";
 
                 // Opens the output folder in the shell once all files are written.
-                System.Diagnostics.Process.Start(path3);
+                try { System.Diagnostics.Process.Start(path3); } catch { }
             }
             else
             {

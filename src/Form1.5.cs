@@ -20,9 +20,8 @@ namespace IXVENIX
 			// The result path always ends in a backslash, so zcFB and Process.Start get a folder
 			// path with the separator already on it.
 			string strsave = textBox8.Text.Trim() + "\\"; //带\\会自动过滤最后的\\
-			// Only paths with ":\" after at least one character pass, such as "C:\data". A missing
-			// ":\" (-1) or one at the start (0) is rejected, so UNC paths are refused too.
-			if(filePathNew.IndexOf(@":\") <= 0 || strsave.IndexOf(@":\") <= 0) //用@可以将\转化为c#默认使用的\
+			// Only absolute paths pass; relative ones are rejected.
+			if(!Path.IsPathRooted(filePathNew) || !Path.IsPathRooted(strsave)) //用@可以将\转化为c#默认使用的\
 			{
 				MessageBox.Show("请打开或输入语料库所在文件夹路径、保存结果所在文件夹路径！");
 				return;
@@ -57,8 +56,8 @@ namespace IXVENIX
 			foreach(object fn in fileNames)
 			{
 				string strOpenFN = fn.ToString();//原始文件名	
-				int lastindexofpoint = strOpenFN.LastIndexOf(@"\");
-				string strSaveFN = strOpenFN.Substring(lastindexofpoint + 1, strOpenFN.Length - lastindexofpoint - 4); //去除扩展名txt	
+				int lastindexofpoint = strOpenFN.LastIndexOfAny(new char[] { '\\', '/' });
+				string strSaveFN = strOpenFN.Substring(lastindexofpoint + 1, strOpenFN.Length - lastindexofpoint - 5); //去除扩展名txt	
 			
 				ArrayList arrFirstLine = new ArrayList();
 				//自动判断码
@@ -255,7 +254,7 @@ namespace IXVENIX
 			richTextBox3.AppendText("处理完成！统计结果保存在文件夹：" + strsave + "\r\n");
 			MessageBox.Show("处理完成！");
 			// Opens the result folder in the Windows shell once every file is done.
-			Process.Start(strsave);
+			try { Process.Start(strsave); } catch { }
 		}
 
 		/// <summary>
@@ -265,7 +264,7 @@ namespace IXVENIX
 		{
 			string filePathNew = textBox15.Text.Trim();
 			string strsave = textBox8.Text.Trim() + "\\"; //带\\会自动过滤最后的\\
-			if(filePathNew.IndexOf(@":\") <= 0 || strsave.IndexOf(@":\") <= 0) //用@可以将\转化为c#默认使用的\
+			if(!Path.IsPathRooted(filePathNew) || !Path.IsPathRooted(strsave)) //用@可以将\转化为c#默认使用的\
 			{
 				MessageBox.Show("请打开或输入语料库所在文件夹路径、保存结果所在文件夹路径！");
 				return;
@@ -297,7 +296,7 @@ namespace IXVENIX
 			foreach(object fn in fileNames)
 			{
 				string strOpenFN = fn.ToString();//原始文件名	
-				int lastindexofpoint = strOpenFN.LastIndexOf(@"\");
+				int lastindexofpoint = strOpenFN.LastIndexOfAny(new char[] { '\\', '/' });
 				// Cuts the folder and the ".txt" extension, e.g. "D:\c\ab.txt" (length 11, last
 				// '\' at 4) gives Substring(5, 2) = "ab". A file name shorter than the cut makes
 				// Substring throw.
@@ -484,7 +483,7 @@ namespace IXVENIX
 
 			richTextBox3.Text = "处理完成！统计结果保存在文件夹：" + strsave + "\r\n";
 			MessageBox.Show("处理完成！");
-			Process.Start(strsave);
+			try { Process.Start(strsave); } catch { }
 		}
 
 

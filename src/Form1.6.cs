@@ -22,9 +22,8 @@ namespace IXVENIX
             //索引行（多个文件）检索
             string oldPath = textBox44.Text.Trim();
             string newPath = textBox43.Text.Trim() + "\\";
-            // Both paths must contain ":\" after the first character, meaning absolute drive
-            // paths. Otherwise nothing runs.
-            if (oldPath.IndexOf(":\\") > 0 && newPath.IndexOf(":\\") > 0)
+            // Both paths must be absolute. Otherwise nothing runs.
+            if (Path.IsPathRooted(oldPath) && Path.IsPathRooted(newPath))
             {
                 DirectoryInfo di = new System.IO.DirectoryInfo(oldPath);
                 if (di.Exists)
@@ -139,7 +138,8 @@ namespace IXVENIX
                     Hashtable htzbLeft = new Hashtable();
                     Hashtable htzbCiLeft = new Hashtable();
                     Hashtable htzbCiLeftInfo = new Hashtable();
-                    // fileNames is filled here and read by the loop below.
+                    // fileNames is emptied, filled here and read by the loop below.
+                    fileNames.Clear();
                     ProcessDirectory(oldPath);
                     textBox50.AppendText("共有" + fileNames.Count + "个文件。\r\n");
                     progressBar3.Visible = true;
@@ -154,7 +154,7 @@ namespace IXVENIX
                         //处理当前文件
                         string sFullFileName = obj.ToString();
 
-                        int posTemp = sFullFileName.LastIndexOf("\\");
+                        int posTemp = sFullFileName.LastIndexOfAny(new char[] { '\\', '/' });
                         // This keeps the file name without its folder and its last four
                         // characters, so it expects a four-character extension such as ".txt". For
                         // "D:\a\b.txt" (length 10, last backslash at 4), Substring(5, 1) gives
@@ -514,12 +514,11 @@ namespace IXVENIX
                         zongciLeft = 0.0;
                         progressBar3.PerformStep();
                     }
-                    // The list is emptied after the run so the next run starts with an empty list.
-                    // fenge instead clears it before calling ProcessDirectory.
+                    // The list is emptied after the run as well as before it.
                     fileNames.Clear();
                     textBox50.AppendText("处理完成！统计结果保存在文件夹：" + newPath + "\r\n");
                     MessageBox.Show("处理完成！");
-                    Process.Start(newPath);
+                    try { Process.Start(newPath); } catch { }
 
                 }
                 else
@@ -622,7 +621,7 @@ namespace IXVENIX
             dtFG.Clear();
             string oldPath = textBox5.Text.Trim();
             string newPath = textBox4.Text.Trim() + "\\";
-            if (oldPath.IndexOf(":\\") > 0 && newPath.IndexOf(":\\") > 0)
+            if (Path.IsPathRooted(oldPath) && Path.IsPathRooted(newPath))
             {
                 DirectoryInfo di = new DirectoryInfo(oldPath);
                 if (di.Exists)
@@ -773,7 +772,7 @@ namespace IXVENIX
                         fsAWriter.Close();
                         richTextBox6.Text = "处理完成！统计结果保存在：" + newPath + "\r\n\r\n";
                         MessageBox.Show("处理完成！");
-                        Process.Start(newPath);
+                        try { Process.Start(newPath); } catch { }
                         // The grid is bound through Invoke so the binding runs on the UI thread.
                         this.Invoke(new InvokeHandler(() =>
                         {

@@ -42,10 +42,8 @@ namespace IXVENIX
                     iCount = Convert.ToInt32(textBox24.Text.Trim());
             }
 
-            // IndexOf must be greater than 0, so only drive-style paths such as "C:\..." pass,
-            // with the colon after at least one character. Relative and UNC paths are rejected.
-            // strSaveDir already ends in "\\", so a bare "C:" typed in textBox17 also passes.
-            if (strOpenDir.IndexOf(":\\") > 0 && strSaveDir.IndexOf(":\\") > 0)
+            // Only absolute paths pass; relative ones are rejected.
+            if (Path.IsPathRooted(strOpenDir) && Path.IsPathRooted(strSaveDir))
             {
                 DirectoryInfo diOpenDir = new DirectoryInfo(strOpenDir);//创建目录信息对象
 
@@ -219,7 +217,7 @@ namespace IXVENIX
 
                         textBox27.Text = "处理完成！统计结果保存在：" + strSaveDir;
                         MessageBox.Show("处理完成！");
-                        Process.Start(strSaveDir);//打开统计地址
+                        try { Process.Start(strSaveDir); } catch { }//打开统计地址
 
                         // Invoke runs the grid update on the thread that owns the form. Setting
                         // DataSource to null first makes the grid drop its old binding before
@@ -293,7 +291,7 @@ namespace IXVENIX
             string strOpenDir = textBox9.Text.Trim();
             string strSaveDir = textBox6.Text.Trim() + "\\";
 
-            if (strOpenDir.IndexOf(":\\") > 0 && strSaveDir.IndexOf(":\\") > 0)
+            if (Path.IsPathRooted(strOpenDir) && Path.IsPathRooted(strSaveDir))
             {
                 DirectoryInfo diOpenDir = new DirectoryInfo(strOpenDir);
 
@@ -459,7 +457,7 @@ namespace IXVENIX
                         richTextBox7.Text = "当前保存位置为：" + dirSave.ToString() + "。当前打开文件夹为：" + strOpenDir;
                         string strTmp2 = "转换完成！已抽取" + iFileText.ToString() + "个网页。";
                         MessageBox.Show(strTmp2, "转换完成！！");
-                        Process.Start(dirSave.ToString());//打开统计地址
+                        try { Process.Start(dirSave.ToString()); } catch { }//打开统计地址
                     }
                     else
                     {
@@ -753,7 +751,7 @@ namespace IXVENIX
             string strOpenDir = textBox10.Text;
             string strSaveDir = textBox23.Text;
 
-            if (strOpenDir.IndexOf(":\\") > 0 && strSaveDir.IndexOf(":\\") > 0)
+            if (Path.IsPathRooted(strOpenDir) && Path.IsPathRooted(strSaveDir))
             {
                 DirectoryInfo dirSearch = new DirectoryInfo(strSaveDir);
 
@@ -861,7 +859,7 @@ namespace IXVENIX
                     richTextBox1.Text = "处理完成！统计结果保存在：" + strSaveDir;
                     MessageBox.Show("处理完成！");
 
-                    Process.Start(strSaveDir);//打开统计地址
+                    try { Process.Start(strSaveDir); } catch { }//打开统计地址
                 }
                 else
                 {

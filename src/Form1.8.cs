@@ -15,9 +15,8 @@ namespace IXVENIX
         {
             string path = textBox10.Text;
             string addpath = textBox23.Text;
-            // Both paths must contain a drive colon at position 1 or later, so only drive-letter
-            // absolute paths pass this check.
-            if (path.IndexOf(":\\") > 0 && addpath.IndexOf(":\\") > 0)
+            // Both paths must be absolute.
+            if (Path.IsPathRooted(path) && Path.IsPathRooted(addpath))
             {
                 DirectoryInfo di = new DirectoryInfo(addpath);
                 if (!di.Exists)
@@ -204,7 +203,7 @@ namespace IXVENIX
                     this.richTextBox1.Text = "处理完成！共检索到" + cnt.ToString() + "条结果，保存在：" + addpath + "。";
                     MessageBox.Show("处理完成！");
                     // Opens the results folder in the shell once the file is written.
-                    Process.Start(addpath);
+                    try { Process.Start(addpath); } catch { }
                 }
                 else
                 {

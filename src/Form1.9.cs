@@ -14,9 +14,8 @@ namespace IXVENIX
 			
             string rl_dir = textBox37.Text.Trim()+"\\";
 			
-			// Both paths must contain ":\" after the first character, so only drive-letter paths
-			// are accepted. Relative paths are rejected.
-			if (sc_dir.IndexOf(":\\")>0 && rl_dir.IndexOf(":\\")>0)
+			// Both paths must be absolute. Relative paths are rejected.
+			if (Path.IsPathRooted(sc_dir) && Path.IsPathRooted(rl_dir))
 			{
 				DirectoryInfo cbml=new DirectoryInfo(sc_dir);
 				if (cbml.Exists)
@@ -437,7 +436,7 @@ namespace IXVENIX
 					  	System.Windows.Forms.MessageBox.Show("处理完成！");
 						
 						//打开新创建的并且包括搭配相关统计结果的文件夹
-						System.Diagnostics.Process.Start(rl_dir);
+						try { System.Diagnostics.Process.Start(rl_dir); } catch { }
 					}
 					else
 		      		{
