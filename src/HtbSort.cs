@@ -17,6 +17,7 @@ namespace IXVENIX
             ArrayList list = new ArrayList();
             noSort1 ns = new noSort1();
             sListOutput = new SortedList(ns);
+            ArrayList keys = new ArrayList();
             list.Add(0.0);
             pBar2.Visible = true;
             pBar2.Minimum = 1;
@@ -34,12 +35,17 @@ namespace IXVENIX
                     if (val >= Convert.ToDouble(list[j]))
                     {
 
-                        sListOutput.Add(ss, val);
+                        keys.Insert(j, ss);
                         list.Insert(j, val);
                         break;
                     }
                 }
                 pBar2.PerformStep();
+            }
+            // 按 list 中排好的位置依次加入，noSort1 使后加的项排在最后
+            for (int k = 0; k < keys.Count; k++)
+            {
+                sListOutput.Add(keys[k], list[k]);
             }
             if (count < n)
             {
@@ -56,6 +62,7 @@ namespace IXVENIX
             ArrayList list = new ArrayList();
             noSort1 ns = new noSort1();
             sListOutput = new SortedList(ns);
+            ArrayList keys = new ArrayList();
             list.Add(0.0);
             
             
@@ -70,11 +77,16 @@ namespace IXVENIX
                     if (val >= Convert.ToDouble(list[j]))
                     {
 
-                        sListOutput.Add(ss, val);
+                        keys.Insert(j, ss);
                         list.Insert(j, val);
                         break;
                     }
                 }
+            }
+            // 按 list 中排好的位置依次加入，noSort1 使后加的项排在最后
+            for (int k = 0; k < keys.Count; k++)
+            {
+                sListOutput.Add(keys[k], list[k]);
             }
             if (count < n)
             {
@@ -132,6 +144,7 @@ namespace IXVENIX
             ArrayList list = new ArrayList();
             noSort1 ns = new noSort1();
             sListOutput = new SortedList(ns);
+            ArrayList keys = new ArrayList();
             list.Add(99999999);
             pBar2.Visible = true;
             pBar2.Minimum = 1;
@@ -149,12 +162,17 @@ namespace IXVENIX
                     if (val <= Convert.ToDouble(list[j]))
                     {
 
-                        sListOutput.Add(ss, val);
+                        keys.Insert(j, ss);
                         list.Insert(j, val);
                         break;
                     }
                 }
                 pBar2.PerformStep();
+            }
+            // 按 list 中排好的位置依次加入，noSort1 使后加的项排在最后
+            for (int k = 0; k < keys.Count; k++)
+            {
+                sListOutput.Add(keys[k], list[k]);
             }
             if (count < n)
             {
