@@ -103,8 +103,7 @@ namespace IXVENIX
                     juZi++;
                 iFile++;
                 status.Text = "已处理" + iFile + "/" + files.Count + "个文件。\r\n";
-                if (bar.Value < bar.Maximum)
-                    bar.PerformStep();
+                bar.PerformStep();
             }
             result.Add("总字数", zongZi);
             result.Add("总词次数", zongCi);

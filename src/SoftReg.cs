@@ -27,7 +27,8 @@ namespace IXVENIX
         {
             try
             {
-                return Hex(SHA256.Create(), GetMNum() + "|语料分析|" + GetMNum().Length);
+                string mnum = GetMNum();
+                return Hex(SHA256.Create(), mnum + "|语料分析|" + mnum.Length);
             }
             catch
             {
