@@ -222,22 +222,25 @@ namespace IXVENIX
 
             StringBuilder sb = new StringBuilder(5000);
             sb.EnsureCapacity(sb.Capacity);
-            richTextBox9.Text = "正在打开搭配文件列表。\r\n";
+            this.Invoke(new InvokeHandler(() => { richTextBox9.Text = "正在打开搭配文件列表。\r\n"; }));
             fileNames.Clear();
             ProcessDirectory(dir);
             string t = "";
-            richTextBox9.Text = "共有" + fileNames.Count.ToString() + "个文件。\r\n";
-            progressBar8.Visible = true;
-            progressBar8.Minimum = 1;
-            progressBar8.Value = 1;
-            progressBar8.Step = 1;
-            progressBar8.Maximum = fileNames.Count;
-            richTextBox9.Text = "正在处理搭配文件列表。\r\n";
+            this.Invoke(new InvokeHandler(() =>
+            {
+                richTextBox9.Text = "共有" + fileNames.Count.ToString() + "个文件。\r\n";
+                progressBar8.Visible = true;
+                progressBar8.Minimum = 1;
+                progressBar8.Value = 1;
+                progressBar8.Step = 1;
+                progressBar8.Maximum = fileNames.Count;
+                richTextBox9.Text = "正在处理搭配文件列表。\r\n";
+            }));
             if (fileNames.Count > 0)
             {
                 foreach (Object file in fileNames)
                 {
-                    progressBar8.PerformStep();
+                    this.Invoke(new InvokeHandler(() => { progressBar8.PerformStep(); }));
                     string s = file.ToString();
                     int k = s.LastIndexOf("\\");
                     string t1 = s.Substring(k + 1, s.Length - k - 5);
@@ -305,7 +308,7 @@ namespace IXVENIX
                     // receive this file's lines too.
                     sb.Remove(0, sb.Length);
                 }
-                richTextBox9.Text = "处理完成！统计结果保存在文件夹：" + dir + "\r\n";
+                this.Invoke(new InvokeHandler(() => { richTextBox9.Text = "处理完成！统计结果保存在文件夹：" + dir + "\r\n"; }));
                 MessageBox.Show("处理完成！");
                 try { Process.Start(dir); } catch { }
             }
@@ -333,13 +336,16 @@ namespace IXVENIX
                     DirectoryInfo resultFolder = new DirectoryInfo(resultpath);
                     if (resultFolder.Exists == false) { resultFolder.Create(); }
 
-                    richTextBox9.Text = "正在读入资源，打开待处理搭配文件，进行预处理。\r\n";
-                    //读入正面词语
-                    progressBar8.Visible = true;
-                    progressBar8.Minimum = 1;
-                    progressBar8.Value = 1;
-                    progressBar8.Step = 1;
-                    progressBar8.Maximum = 10133;
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        richTextBox9.Text = "正在读入资源，打开待处理搭配文件，进行预处理。\r\n";
+                        //读入正面词语
+                        progressBar8.Visible = true;
+                        progressBar8.Minimum = 1;
+                        progressBar8.Value = 1;
+                        progressBar8.Step = 1;
+                        progressBar8.Maximum = 10133;
+                    }));
                     //正面负面词语表
                     SortedList zs = new SortedList();
                     code = EncodingType.GetType(strCurrentDirectory + "\\正面词语.txt");
@@ -351,15 +357,18 @@ namespace IXVENIX
                         // Positive words load first, and a word already present is not added
                         // again, so a word in both lists counts as positive (1).
                         if (zs.ContainsKey(sd) == false) { zs.Add(sd, 1); }
-                        progressBar8.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar8.PerformStep(); }));
                     }
                     zzm.Close();
                     //读入负面词语
-                    progressBar8.Visible = true;
-                    progressBar8.Minimum = 1;
-                    progressBar8.Value = 1;
-                    progressBar8.Step = 1;
-                    progressBar8.Maximum = 8838;
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        progressBar8.Visible = true;
+                        progressBar8.Minimum = 1;
+                        progressBar8.Value = 1;
+                        progressBar8.Step = 1;
+                        progressBar8.Maximum = 8838;
+                    }));
                     code = EncodingType.GetType(strCurrentDirectory + "\\负面词语.txt");//先找到文件的编码方式
                     StreamReader fzm = new StreamReader(strCurrentDirectory + "\\负面词语.txt", code);
                     fzm.BaseStream.Seek(0, SeekOrigin.Begin);
@@ -367,7 +376,7 @@ namespace IXVENIX
                     {
                         string sd = fzm.ReadLine().Trim();
                         if (zs.ContainsKey(sd) == false) { zs.Add(sd, 0); }
-                        progressBar8.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar8.PerformStep(); }));
                     }
                     fzm.Close();
 
@@ -412,13 +421,16 @@ namespace IXVENIX
 
                     fileNames.Clear();
                     ProcessDirectory(dir);
-                    richTextBox9.Text = "共有" + fileNames.Count.ToString() + "个文件。\r\n";
-                    richTextBox9.Text = "正在统计节点词及搭配词的语法语义情况。\r\n";
-                    progressBar8.Visible = true;
-                    progressBar8.Minimum = 1;
-                    progressBar8.Value = 1;
-                    progressBar8.Step = 1;
-                    progressBar8.Maximum = fileNames.Count;
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        richTextBox9.Text = "共有" + fileNames.Count.ToString() + "个文件。\r\n";
+                        richTextBox9.Text = "正在统计节点词及搭配词的语法语义情况。\r\n";
+                        progressBar8.Visible = true;
+                        progressBar8.Minimum = 1;
+                        progressBar8.Value = 1;
+                        progressBar8.Step = 1;
+                        progressBar8.Maximum = fileNames.Count;
+                    }));
                     StringBuilder sb3 = new StringBuilder(4000); //各节点词的搭配词词种数量、总频次、词长
                     sb3.EnsureCapacity(sb3.Capacity);
                     StringBuilder sb4 = new StringBuilder(4000);//词性总计结果  
@@ -431,7 +443,7 @@ namespace IXVENIX
                     {
                         foreach (Object file in fileNames)
                         {
-                            progressBar8.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { progressBar8.PerformStep(); }));
                             // Per-node tables and counters are reset here. ht4, ht9, suanfa2 and
                             // suanfa3 are not reset, so they run across all files.
                             htpx.Clear();
@@ -681,8 +693,11 @@ namespace IXVENIX
                         bpWriter.Write(sb5.ToString()); bpWriter.Flush(); bpWriter.Close(); sb5.Remove(0, sb5.Length);
                         // sb3, sb4 and sb5 hold rows for every node word, and each is written
                         // once, only after the last file.
-                        richTextBox9.Text = "完成统计节点词及搭配词的语法语义情况。\r\n";
-                        richTextBox9.Text = "正在写入节点词及搭配词的语法语义统计结果。\r\n";
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            richTextBox9.Text = "完成统计节点词及搭配词的语法语义情况。\r\n";
+                            richTextBox9.Text = "正在写入节点词及搭配词的语法语义统计结果。\r\n";
+                        }));
                         sb6.Append("所有节点词的搭配词的词种数：" + suanfa3.ToString() + "；频次：" + suanfa2.ToString() + "\r\n\r\n" +
                                    "所有节点词的搭配词的词性分组情况：\r\n\r\n");
                         htpx.Clear();//所有节点词的搭配词词性排序
@@ -708,7 +723,7 @@ namespace IXVENIX
 
                         ebWriter.Write(sb4.ToString()); ebWriter.Flush(); ebWriter.Close(); sb4.Remove(0, sb4.Length);//词性进一步细分结果暂存完成
                         sWriter.Write(sb3.ToString()); sWriter.Flush(); sWriter.Close(); sb3.Remove(0, sb3.Length);
-                        richTextBox9.Text = "处理完成！统计结果保存在文件夹：" + resultpath + "\r\n";
+                        this.Invoke(new InvokeHandler(() => { richTextBox9.Text = "处理完成！统计结果保存在文件夹：" + resultpath + "\r\n"; }));
                         MessageBox.Show("处理完成！");
                         try { Process.Start(resultpath); } catch { }
                     }

@@ -23,11 +23,14 @@ namespace IXVENIX
         /// </summary>
         private void hanziBase()
         {
-            richTextBox10.Visible = true;
-            tabControl2.Visible = true;
-            tabControl2.SelectedIndex = 0;
-            // The grid is detached before the tables it may be showing are cleared and refilled.
-            this.dataGridView1.DataSource = null;
+            this.Invoke(new InvokeHandler(() =>
+            {
+                richTextBox10.Visible = true;
+                tabControl2.Visible = true;
+                tabControl2.SelectedIndex = 0;
+                // The grid is detached before the tables it may be showing are cleared and refilled.
+                this.dataGridView1.DataSource = null;
+            }));
             // Clear removes rows but keeps the columns. That is why each column below is added
             // only when missing, and why the index-based row fills stay valid on a second run.
             this.dtHZP.Clear();
@@ -53,14 +56,17 @@ namespace IXVENIX
                 DirectoryInfo dirInfo = new DirectoryInfo(copusDir);
                 if (dirInfo.Exists == true)
                 {
-                    richTextBox10.Text = "正在读入资源，准备统计，请稍候！";
-                    pBar1.Visible = true;
-                    pBar1.Minimum = 1;
-                    pBar1.Value = 1;
-                    pBar1.Step = 1;
-                    // Only sets the bar range; a total list with a different line count is still
-                    // read completely.
-                    pBar1.Maximum = 3500;
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        richTextBox10.Text = "正在读入资源，准备统计，请稍候！";
+                        pBar1.Visible = true;
+                        pBar1.Minimum = 1;
+                        pBar1.Value = 1;
+                        pBar1.Step = 1;
+                        // Only sets the bar range; a total list with a different line count is still
+                        // read completely.
+                        pBar1.Maximum = 3500;
+                    }));
                     #region 读《现代汉语常用字表_总表.txt》的字到sortedlist中
                     SortedList shuzuCYZZ = new SortedList();
                     // Each list is opened with the encoding detected for that file. code is a
@@ -76,14 +82,17 @@ namespace IXVENIX
                         // repeated line makes SortedList.Add throw ArgumentException, and an empty
                         // line adds the key "".
                         shuzuCYZZ.Add(strCYZFuncProcessLine, 1);
-                        pBar1.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { pBar1.PerformStep(); }));
                     }
                     srClauseSectForCYZZ.Close();
                     #endregion
-                    pBar1.Minimum = 1;
-                    pBar1.Value = 1;
-                    pBar1.Step = 1;
-                    pBar1.Maximum = 2500;
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        pBar1.Minimum = 1;
+                        pBar1.Value = 1;
+                        pBar1.Step = 1;
+                        pBar1.Maximum = 2500;
+                    }));
                     #region 读《现代汉语常用字表_一级.txt》的字到sortedlist中
                     SortedList shuzuCYZYJ = new SortedList();
                     code = EncodingType.GetType(strCurrentDirectory + "\\现代汉语常用字表_一级.txt");
@@ -93,7 +102,7 @@ namespace IXVENIX
                     {
                         string strCYZFuncProcessLine = srClauseSectForCYZYJ.ReadLine(); //批量处理                        
                         shuzuCYZYJ.Add(strCYZFuncProcessLine, 1);
-                        pBar1.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { pBar1.PerformStep(); }));
                     }
                     srClauseSectForCYZYJ.Close();
                     #endregion
@@ -243,12 +252,15 @@ namespace IXVENIX
                     Hashtable htbYTZ = new Hashtable();
                     Hashtable htbBSZ = new Hashtable();
                     #region 读入《所有非简化字.txt》的字到Hashtable中
-                    pBar1.Minimum = 1;
-                    pBar1.Value = 1;
-                    pBar1.Step = 1;
-                    // PerformStep stops at Maximum, so a longer list file just leaves the bar
-                    // full.
-                    pBar1.Maximum = 2377; //《所有非简化字.txt》总字数=2377
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        pBar1.Minimum = 1;
+                        pBar1.Value = 1;
+                        pBar1.Step = 1;
+                        // PerformStep stops at Maximum, so a longer list file just leaves the bar
+                        // full.
+                        pBar1.Maximum = 2377; //《所有非简化字.txt》总字数=2377
+                    }));
                     code = EncodingType.GetType(strCurrentDirectory + "\\所有非简化字.txt");
                     StreamReader srRZTCHZ = new StreamReader(strCurrentDirectory + "\\所有非简化字.txt", code);
                     srRZTCHZ.BaseStream.Seek(0, SeekOrigin.Begin);
@@ -282,7 +294,7 @@ namespace IXVENIX
                             htbRBHZ.Add(strCFT1, strCFT2);
                         if (strCFT2 == "9")
                             htbBSZ.Add(strCFT1, strCFT2);
-                        pBar1.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { pBar1.PerformStep(); }));
                     }
                     #endregion
                     #region 初始化要用的资源代码
@@ -316,16 +328,16 @@ namespace IXVENIX
                     int intJLYZWBS = 0;
                     int intYSXZXZ = 0;  //旧印刷字形总频次
                     int intYSXZXWBS = 0;
-                    richTextBox10.Text = "资源读入完成！";
+                    this.Invoke(new InvokeHandler(() => { richTextBox10.Text = "资源读入完成！"; }));
                     #endregion
                     // Emptied so that only the paths gathered by ProcessDirectory below are
                     // scanned and counted.
                     fileNames.Clear(); //把静态变量的值清除                    
                     #region 收集语料库中所有文件的路径
-                    richTextBox10.Text = "正在读入语料库的所有文件，请稍候！";
+                    this.Invoke(new InvokeHandler(() => { richTextBox10.Text = "正在读入语料库的所有文件，请稍候！"; }));
                     ProcessDirectory(copusDir);
                     int intWenJianZS = fileNames.Count;
-                    richTextBox10.Text = "语料库共有" + intWenJianZS.ToString() + "个文件。";
+                    this.Invoke(new InvokeHandler(() => { richTextBox10.Text = "语料库共有" + intWenJianZS.ToString() + "个文件。"; }));
 
                     #endregion
                     #region 放在循环之前的初始化代码
@@ -333,15 +345,18 @@ namespace IXVENIX
                     // branch is shown.
                     if (intWenJianZS > 0)
                     {
-                        pBar1.Visible = true;
-                        pBar1.Minimum = 1;
-                        pBar1.Value = 1;
-                        pBar1.Step = 1;
-                        pBar1.Maximum = fileNames.Count; //进度条长度为循环次数
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            pBar1.Visible = true;
+                            pBar1.Minimum = 1;
+                            pBar1.Value = 1;
+                            pBar1.Step = 1;
+                            pBar1.Maximum = fileNames.Count; //进度条长度为循环次数
 
-                        richTextBox10.Text = "文件读入完成！";
+                            richTextBox10.Text = "文件读入完成！";
+                        }));
                         #region 一次性统计文本中的字符数
-                        richTextBox10.Text = "正在统计字符、汉字、非汉字等频次和文本数情况，请稍候！";
+                        this.Invoke(new InvokeHandler(() => { richTextBox10.Text = "正在统计字符、汉字、非汉字等频次和文本数情况，请稍候！"; }));
                         #region 依次读取数据
                         string strFilePath;
                         HtbSort hsorter;
@@ -668,10 +683,10 @@ namespace IXVENIX
                             // Must run after each file. Without it, characters first seen in an
                             // earlier file would never add to htbWenBenShu again.
                             htbBenWenDang.Clear(); //读取下一个文档前清空当前文档的字符记录
-                            pBar1.PerformStep(); //进度条中的步长值依次加1以达到进度条增长
+                            this.Invoke(new InvokeHandler(() => { pBar1.PerformStep(); })); //进度条中的步长值依次加1以达到进度条增长
                         }
                         #region 统计并按频率排序标点
-                        richTextBox10.Text = "正在统计标点的频次、文本数、频率并写入到文件，请稍候！";
+                        this.Invoke(new InvokeHandler(() => { richTextBox10.Text = "正在统计标点的频次、文本数、频率并写入到文件，请稍候！"; }));
                         // Each returned item is read as "character<TAB>value" text. The running
                         // sums, rank numbers and coverage bands below only mean what their headers
                         // say when the items come in descending order of value.
@@ -682,11 +697,14 @@ namespace IXVENIX
                         // later list.
                         j1 = intBDF_PXHoutCount;
                         hsorter.sort(sortTotalBDF, intBDF_PXHoutCount, pBar1, out arBDF); //用自编函数排序
-                        pBar1.Visible = true;
-                        pBar1.Minimum = 1;
-                        pBar1.Value = 1;
-                        pBar1.Step = 1;
-                        pBar1.Maximum = arBDF.Count;
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            pBar1.Visible = true;
+                            pBar1.Minimum = 1;
+                            pBar1.Value = 1;
+                            pBar1.Step = 1;
+                            pBar1.Maximum = arBDF.Count;
+                        }));
                         swBDStreamWriter.WriteLine("标点\t频次\t文本数\t在所有标点中的频率");
                         if (dtBD.Columns.Contains("标点符号") == false)
                             dtBD.Columns.Add(new DataColumn("标点符号", typeof(String)));
@@ -715,7 +733,7 @@ namespace IXVENIX
                             dr2[2] = htbWenBenShu[CharBDFStrSB].ToString();
                             dr2[3] = dbl0.ToString();
                             dtBD.Rows.Add(dr2);
-                            pBar1.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { pBar1.PerformStep(); }));
                         }
                         // Each entry already ends in "\r\n", so the file ends with an extra empty
                         // line.
@@ -725,7 +743,7 @@ namespace IXVENIX
                         swBDStreamWriter.Close();
                         #endregion
                         #region 统计并按频率排序部首
-                        richTextBox10.Text = "正在统计部首的频次、文本数、频率并写入到文件，请稍候！";
+                        this.Invoke(new InvokeHandler(() => { richTextBox10.Text = "正在统计部首的频次、文本数、频率并写入到文件，请稍候！"; }));
                         arBDF.Clear(); //清除ArrayList对象                        
                         intBDF_PXHoutCount = sortTotalBSF.Count;
                         // Distinct radical count, saved for the summary for the same reason.
@@ -740,11 +758,14 @@ namespace IXVENIX
                             dtBJ.Columns.Add(new DataColumn("文本数", typeof(Int32)));
                         if (dtBJ.Columns.Contains("在所有部首中的频率") == false)
                             dtBJ.Columns.Add(new DataColumn("在所有部首中的频率", typeof(double)));
-                        pBar1.Visible = true;
-                        pBar1.Minimum = 1;
-                        pBar1.Value = 1;
-                        pBar1.Step = 1;
-                        pBar1.Maximum = arBDF.Count;
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            pBar1.Visible = true;
+                            pBar1.Minimum = 1;
+                            pBar1.Value = 1;
+                            pBar1.Step = 1;
+                            pBar1.Maximum = arBDF.Count;
+                        }));
                         for (int i0 = 0; i0 < arBDF.Count; i0++)
                         {
                             string szBDFProcessStr = arBDF[i0].ToString(); //批量处理
@@ -762,21 +783,24 @@ namespace IXVENIX
                             dr2[2] = Convert.ToInt32(htbWenBenShu[CharBDFStrSB]);
                             dr2[3] = dbl0;
                             dtBJ.Rows.Add(dr2);
-                            pBar1.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { pBar1.PerformStep(); }));
                         }
                         #endregion
                         #region 统计非汉字非部首非标点并写入文件
-                        richTextBox10.Text = "正在统计非汉字的频次、文本数、频率并写入到文件，请稍候！";
+                        this.Invoke(new InvokeHandler(() => { richTextBox10.Text = "正在统计非汉字的频次、文本数、频率并写入到文件，请稍候！"; }));
                         arBDF.Clear(); //清除ArrayList对象                        
                         intBDF_PXHoutCount = sortTotalFBSF.Count;
                         // This list fills no DataTable; only the text file is written.
                         hsorter.sort(sortTotalFBSF, intBDF_PXHoutCount, pBar1, out arBDF); //用自编函数排序
                         swNHZStreamWriter.WriteLine("非汉字\t频次\t文本数\t在所有非汉字中的频率（%）");
-                        pBar1.Visible = true;
-                        pBar1.Minimum = 1;
-                        pBar1.Value = 1;
-                        pBar1.Step = 1;
-                        pBar1.Maximum = arBDF.Count;
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            pBar1.Visible = true;
+                            pBar1.Minimum = 1;
+                            pBar1.Value = 1;
+                            pBar1.Step = 1;
+                            pBar1.Maximum = arBDF.Count;
+                        }));
                         for (int i0 = 0; i0 < arBDF.Count; i0++)
                         {
                             string szBDFProcessStr = arBDF[i0].ToString(); //批量处理
@@ -786,13 +810,13 @@ namespace IXVENIX
                             // Share among the remaining characters, which excludes tabs.
                             double dbl0 = Convert.ToDouble(intBDFFreq) / intFBSF;
                             swNHZStreamWriter.WriteLine(CharBDFStrSB + "\t" + intBDFFreq + "\t" + htbWenBenShu[CharBDFStrSB].ToString() + "\t" + dbl0.ToString());
-                            pBar1.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { pBar1.PerformStep(); }));
                         }
                         swNHZStreamWriter.Flush();
                         swNHZStreamWriter.Close();
                         #endregion
                         #region 统计并按频率排序汉字，写入文件
-                        richTextBox10.Text = "正在统计汉字和非简化字的频率、文档频率、累加频率、使用率等，时间可能较长，请稍候！";
+                        this.Invoke(new InvokeHandler(() => { richTextBox10.Text = "正在统计汉字和非简化字的频率、文档频率、累加频率、使用率等，时间可能较长，请稍候！"; }));
                         // dblA4_5 and dL1 start at zero on every run.
                         dblA4_5 = 0; //使用率之和
                         double dL1 = 0; //累加频率
@@ -815,11 +839,14 @@ namespace IXVENIX
                             dtHZP.Columns.Add(new DataColumn("频次", typeof(Int32)));
                         if (dtHZP.Columns.Contains("频序") == false)
                             dtHZP.Columns.Add(new DataColumn("频序", typeof(Int32)));
-                        pBar1.Visible = true;
-                        pBar1.Minimum = 1;
-                        pBar1.Value = 1;
-                        pBar1.Step = 1;
-                        pBar1.Maximum = arBDF.Count;
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            pBar1.Visible = true;
+                            pBar1.Minimum = 1;
+                            pBar1.Value = 1;
+                            pBar1.Step = 1;
+                            pBar1.Maximum = arBDF.Count;
+                        }));
                         #endregion
                         #region 统计语言文字特征
                         #region 初始化要用的
@@ -1313,7 +1340,7 @@ namespace IXVENIX
                             #endregion
                             // Incremented last, so every write in this pass uses the same rank.
                             intXH1++;
-                            pBar1.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { pBar1.PerformStep(); }));
                         }
                         // Entries already end in "\r\n", so the file ends with an extra empty
                         // line.
@@ -1338,11 +1365,14 @@ namespace IXVENIX
                             dtHZS.Columns.Add(new DataColumn("累加使用率", typeof(double)));
                         if (dtHZS.Columns.Contains("序号") == false)
                             dtHZS.Columns.Add(new DataColumn("序号", typeof(Int32)));
-                        pBar1.Visible = true;
-                        pBar1.Minimum = 1;
-                        pBar1.Value = 1;
-                        pBar1.Step = 1;
-                        pBar1.Maximum = sortHZSLJXPFHL2.Count;
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            pBar1.Visible = true;
+                            pBar1.Minimum = 1;
+                            pBar1.Value = 1;
+                            pBar1.Step = 1;
+                            pBar1.Maximum = sortHZSLJXPFHL2.Count;
+                        }));
                         int i3 = 1;
                         foreach (Object myProObj in sortHZSLJXPFHL2)
                         {
@@ -1368,7 +1398,7 @@ namespace IXVENIX
                                 dtHZS.Rows.Add(dr2);
                             }
                             i3++;
-                            pBar1.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { pBar1.PerformStep(); }));
                         }
                         swHZSYCLJXStreamWriter.WriteLine(sbTemp.ToString());
                         sbTemp.Remove(0, sbTemp.Length);
@@ -1397,7 +1427,7 @@ namespace IXVENIX
                         }
                         #endregion
                         #region 写入计算结果到文件
-                        richTextBox10.Text = "正在写入汉字统计结果！";
+                        this.Invoke(new InvokeHandler(() => { richTextBox10.Text = "正在写入汉字统计结果！"; }));
                         // The list sizes 3500 here and 2500 in the next report are fixed numbers,
                         // not shuzuCYZZ.Count or shuzuCYZYJ.Count. The printed list-only count
                         // therefore matches the characters listed in sbCYZZBiaoDuYong only when
@@ -1729,15 +1759,18 @@ namespace IXVENIX
                         #endregion
 
                         arBDF.Clear(); //清除ArrayList对象
-                        this.richTextBox10.Text = "处理完成！统计结果保存在文件夹：" + resultsDir;
+                        this.Invoke(new InvokeHandler(() => { this.richTextBox10.Text = "处理完成！统计结果保存在文件夹：" + resultsDir; }));
                         MessageBox.Show("处理完成！");
                         // Passing a folder path to Process.Start opens it in the Windows shell.
                         try { System.Diagnostics.Process.Start(resultsDir); } catch { }
-                        this.dataGridView1.Visible = false;
-                        this.richTextBox10.Visible = true;
-                        // strZYBG is a field, so the summary stays available after this method
-                        // returns.
-                        this.richTextBox10.Text = this.strZYBG;
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            this.dataGridView1.Visible = false;
+                            this.richTextBox10.Visible = true;
+                            // strZYBG is a field, so the summary stays available after this method
+                            // returns.
+                            this.richTextBox10.Text = this.strZYBG;
+                        }));
                         #endregion
                     }
                     else

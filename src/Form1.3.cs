@@ -18,11 +18,14 @@ namespace IXVENIX
     /// </summary>
     private void word()
     {
-      richTextBox4.Visible = true;
-      tabControl3.Visible = true;
-      tabControl3.SelectedIndex = 0;
-      // The grid is detached while its tables are cleared and refilled.
-      dataGridView2.DataSource = null;
+      this.Invoke(new InvokeHandler(() =>
+      {
+          richTextBox4.Visible = true;
+          tabControl3.Visible = true;
+          tabControl3.SelectedIndex = 0;
+          // The grid is detached while its tables are cleared and refilled.
+          dataGridView2.DataSource = null;
+      }));
 
       // Rows from a previous run are cleared; the columns stay.
       dtCYSYL.Clear();
@@ -40,18 +43,21 @@ namespace IXVENIX
         DirectoryInfo my1 = new DirectoryInfo(strInput);
         if (my1.Exists)
         {
-          richTextBox4.Text = "正在读入词表资源，请稍候！";
+          this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在读入词表资源，请稍候！"; }));
           // htbforSeg is a field and survives between runs, so the segmentation list is read only
           // once per session.
           if (htbforSeg.Count < 1)
           {
-            progressBar1.Visible = true;
-            progressBar1.Minimum = 1;
-            progressBar1.Value = 1;
-            progressBar1.Step = 1;
-            // This maximum is fixed. PerformStep stops at Maximum, so a longer list simply leaves
-            // the bar full.
-            progressBar1.Maximum = 15428;
+            this.Invoke(new InvokeHandler(() =>
+            {
+                progressBar1.Visible = true;
+                progressBar1.Minimum = 1;
+                progressBar1.Value = 1;
+                progressBar1.Step = 1;
+                // This maximum is fixed. PerformStep stops at Maximum, so a longer list simply leaves
+                // the bar full.
+                progressBar1.Maximum = 15428;
+            }));
             //词表
 
             code = EncodingType.GetType(strCurrentDirectory + "\\现汉+HSK+成语+HSC_流通度20220210.txt");
@@ -70,7 +76,7 @@ namespace IXVENIX
                 string strvalue = strTemp.Substring(index + 1, strTemp.Length - index - 1);
                 htbforSeg.Add(strkey, strvalue);
               }
-              progressBar1.PerformStep();
+              this.Invoke(new InvokeHandler(() => { progressBar1.PerformStep(); }));
             }
             sr1.Close();
             sr1.Dispose();
@@ -83,10 +89,13 @@ namespace IXVENIX
             my2.Create();
           }
 
-          progressBar1.Minimum = 1;
-          progressBar1.Value = 1;
-          progressBar1.Step = 1;
-          progressBar1.Maximum = 8380;
+          this.Invoke(new InvokeHandler(() =>
+          {
+              progressBar1.Minimum = 1;
+              progressBar1.Value = 1;
+              progressBar1.Step = 1;
+              progressBar1.Maximum = 8380;
+          }));
           // The idiom list is rebuilt on every run. Each whole line is one idiom, and duplicate
           // lines are kept once.
           Hashtable htbChengyu = new Hashtable();
@@ -100,13 +109,13 @@ namespace IXVENIX
             {
               htbChengyu.Add(strTemp, 1);
             }
-            progressBar1.PerformStep();
+            this.Invoke(new InvokeHandler(() => { progressBar1.PerformStep(); }));
           }
           sr2.Close();
           sr2.Dispose();
 
           
-          richTextBox4.Text = "正在读入待处理的文件，时间较长，请稍候！";
+          this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在读入待处理的文件，时间较长，请稍候！"; }));
           // fileNames is emptied so that only files gathered by ProcessDirectory for this folder
           // are counted.
           fileNames.Clear();
@@ -127,17 +136,20 @@ namespace IXVENIX
             int inWenben = fileNames.Count;//文档数
 
             //进度条
-            progressBar1.Visible = true;
-            progressBar1.Minimum = 1;
-            progressBar1.Value = 1;
-            progressBar1.Step = 1;
-            progressBar1.Maximum = inWenben;
+            this.Invoke(new InvokeHandler(() =>
+            {
+                progressBar1.Visible = true;
+                progressBar1.Minimum = 1;
+                progressBar1.Value = 1;
+                progressBar1.Step = 1;
+                progressBar1.Maximum = inWenben;
 
 
-            richTextBox4.Text = "语料库共有" + inWenben.ToString() + "个文件。";
+                richTextBox4.Text = "语料库共有" + inWenben.ToString() + "个文件。";
+            }));
 
             MMSegment nwc = new MMSegment();
-            richTextBox4.Text = "正在统计词语及其频次、文本数，时间较长，请稍候！";
+            this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在统计词语及其频次、文本数，时间较长，请稍候！"; }));
             // When checked, files are read as space-separated word/tag tokens. Otherwise each line
             // is segmented with MMSegment against htbforSeg, and no tagged counts are made.
             if (checkBox31.Checked)
@@ -241,7 +253,7 @@ namespace IXVENIX
                 // its document count only once for the whole corpus.
                 htbWenben.Clear();
                 htb3Frequency.Clear();
-                progressBar1.PerformStep();
+                this.Invoke(new InvokeHandler(() => { progressBar1.PerformStep(); }));
               }
             }
             else
@@ -312,7 +324,7 @@ namespace IXVENIX
 
                 htbWenben.Clear();
                 htb3Frequency.Clear();
-                progressBar1.PerformStep();
+                this.Invoke(new InvokeHandler(() => { progressBar1.PerformStep(); }));
               }
             }
             // The file list is no longer needed once counting is done.
@@ -377,7 +389,7 @@ namespace IXVENIX
             stream9 = new FileStream(stroutput + "成语统计结果.txt", FileMode.Create, FileAccess.Write);
             writer9 = new StreamWriter(stream9, Encoding.UTF8);
 
-            richTextBox4.Text = "正在为分词性词语按频率排序！\r\n";
+            this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在为分词性词语按频率排序！\r\n"; }));
             HtbSort hs = new HtbSort();
             ArrayList arrayList = new ArrayList();
 
@@ -390,12 +402,15 @@ namespace IXVENIX
               int ihtbFrequency = htbFrequency.Count;
               hs.sort(htbFrequency, ihtbFrequency, progressBar1, out arrayList);
 
-              richTextBox4.Text = "正在统计分词性词语的频率、文档频率、累加频率，时间较长，请稍候！\r\n";
-              progressBar1.Visible = true;
-              progressBar1.Minimum = 1;
-              progressBar1.Value = 1;
-              progressBar1.Step = 1;
-              progressBar1.Maximum = ihtbFrequency;
+              this.Invoke(new InvokeHandler(() =>
+              {
+                  richTextBox4.Text = "正在统计分词性词语的频率、文档频率、累加频率，时间较长，请稍候！\r\n";
+                  progressBar1.Visible = true;
+                  progressBar1.Minimum = 1;
+                  progressBar1.Value = 1;
+                  progressBar1.Step = 1;
+                  progressBar1.Maximum = ihtbFrequency;
+              }));
               for (int j = 0; j < ihtbFrequency; j++)
               {
                 // Each arrayList entry is read as word, tab, count, split at the first tab.
@@ -422,7 +437,7 @@ namespace IXVENIX
                 }
                 iorder++;
 
-                progressBar1.PerformStep();
+                this.Invoke(new InvokeHandler(() => { progressBar1.PerformStep(); }));
               }
               writer.Flush();
               writer.Close();
@@ -435,7 +450,7 @@ namespace IXVENIX
               writer.Close();
             }
 
-            richTextBox4.Text = "正在统计不分词性词语的频率、文档频率、累加频率，统计频次和词种数的关系、词语覆盖率情况、高频词长的词长分布、高频词语用字、成语，请稍候！\r\n";
+            this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在统计不分词性词语的频率、文档频率、累加频率，统计频次和词种数的关系、词语覆盖率情况、高频词长的词长分布、高频词语用字、成语，请稍候！\r\n"; }));
             arrayList.Clear();
             // ihtb2Frequency is the number of untagged word types and is the denominator of every
             // type share written below.
@@ -576,15 +591,18 @@ namespace IXVENIX
             }
 
 
-            progressBar1.Visible = true;
-            progressBar1.Minimum = 1;
-            progressBar1.Value = 1;
-            progressBar1.Step = 1;
-            progressBar1.Maximum = ihtb2Frequency;
+            this.Invoke(new InvokeHandler(() =>
+            {
+                progressBar1.Visible = true;
+                progressBar1.Minimum = 1;
+                progressBar1.Value = 1;
+                progressBar1.Step = 1;
+                progressBar1.Maximum = ihtb2Frequency;
+            }));
             for (int j = 0; j < ihtb2Frequency; j++)
             {
 
-              progressBar1.PerformStep();
+              this.Invoke(new InvokeHandler(() => { progressBar1.PerformStep(); }));
               string strtemp = arrayList[j].ToString();
               int indexTemp = strtemp.IndexOf("\t");
               string key = strtemp.Substring(0, indexTemp);
@@ -874,7 +892,7 @@ namespace IXVENIX
             }
 
             #endregion
-            richTextBox4.Text = "正在写入所有统计结果，请稍候！\r\n";
+            this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在写入所有统计结果，请稍候！\r\n"; }));
             ArrayList al1 = new ArrayList();
             int isl1 = htbHSKSystem.Count;
             hs.sort(htbHSKSystem, isl1, progressBar1, out al1);
@@ -888,13 +906,16 @@ namespace IXVENIX
             if (!dtCYSYL.Columns.Contains("序号")) { dtCYSYL.Columns.Add(new DataColumn("序号", typeof(int))); }
 
             int ix = 1;
-            richTextBox4.Text = "正在写入使用率结果，请稍候！\r\n";
-            progressBar1.Visible = true;
+            this.Invoke(new InvokeHandler(() =>
+            {
+                richTextBox4.Text = "正在写入使用率结果，请稍候！\r\n";
+                progressBar1.Visible = true;
 
-            progressBar1.Minimum = 1;
-            progressBar1.Value = 1;
-            progressBar1.Step = 1;
-            progressBar1.Maximum = al1.Count;
+                progressBar1.Minimum = 1;
+                progressBar1.Value = 1;
+                progressBar1.Step = 1;
+                progressBar1.Maximum = al1.Count;
+            }));
             foreach (object o1 in al1)
             {
               string strtemp = o1.ToString();
@@ -921,13 +942,13 @@ namespace IXVENIX
               }
               ix++;
 
-              progressBar1.PerformStep();
+              this.Invoke(new InvokeHandler(() => { progressBar1.PerformStep(); }));
             }
             writer8.Flush();
             writer8.Close();
             writer8.Dispose();
 
-            richTextBox4.Text = "正在写入和词汇大纲比较结果，请稍候！\r\n";
+            this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在写入和词汇大纲比较结果，请稍候！\r\n"; }));
             FileStream stream32 = new FileStream(stroutput + "和《旧HSK词语等级大纲》（国家汉语水平考试委员会办公室考试中心，2001年，经济科学出版社）比较结果.txt", FileMode.Create, FileAccess.Write);
             StreamWriter writer32 = new StreamWriter(stream32, Encoding.UTF8);
             // The constant 8655 is the denominator for the list-side shares. It does not follow
@@ -950,7 +971,7 @@ namespace IXVENIX
             writer32.Dispose();
 
 
-            richTextBox4.Text = "正在写入成语使用结果，请稍候！\r\n";
+            this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在写入成语使用结果，请稍候！\r\n"; }));
             writer9.WriteLine("考察范围\t词种数\t词种数比例（%）\t频次\t频次比例（%）");
             // These divisions are in double, so a zero count yields NaN or infinity in the text
             // rather than an exception.
@@ -963,7 +984,7 @@ namespace IXVENIX
             writer9.Dispose();
 
 
-            richTextBox4.Text = "正在写入覆盖率结果，请稍候！\r\n";
+            this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在写入覆盖率结果，请稍候！\r\n"; }));
             writer4.WriteLine("覆盖率\t词种数\t占词种数比例（%）");
             writer4.WriteLine("10\t" + indexnum1 + "\t" + ((Convert.ToDouble(indexnum1) / ihtb2Frequency) * 100).ToString("F2"));
             writer4.WriteLine("20\t" + indexnum2 + "\t" + ((Convert.ToDouble(indexnum2) / ihtb2Frequency) * 100).ToString("F2"));
@@ -1010,14 +1031,17 @@ namespace IXVENIX
             writerFR.Close();
             writerFR.Dispose();
 
-            richTextBox4.Text = "正在频次与词种数关系结果，请稍候！\r\n";
+            this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在频次与词种数关系结果，请稍候！\r\n"; }));
             writer5.WriteLine("频次\t词种数\t占词种数比例");
             int order = 2;
-            progressBar1.Visible = true;
-            progressBar1.Minimum = 1;
-            progressBar1.Value = 1;
-            progressBar1.Step = 1;
-            progressBar1.Maximum = htb1.Count;
+            this.Invoke(new InvokeHandler(() =>
+            {
+                progressBar1.Visible = true;
+                progressBar1.Minimum = 1;
+                progressBar1.Value = 1;
+                progressBar1.Step = 1;
+                progressBar1.Maximum = htb1.Count;
+            }));
             // Hashtable enumeration follows hash order, not insertion order, so the band rows are
             // written in no fixed sequence. The same holds for htbFugai below.
             foreach (DictionaryEntry hs1 in htb1)
@@ -1027,13 +1051,13 @@ namespace IXVENIX
               double dblFugai = Convert.ToDouble(value1) / ihtb2Frequency * 100;
               writer5.WriteLine(key + "\t" + value1 + "\t" + dblFugai.ToString("F2"));
               order++;
-              progressBar1.PerformStep();
+              this.Invoke(new InvokeHandler(() => { progressBar1.PerformStep(); }));
             }
             writer5.Flush();
             writer5.Close();
             writer5.Dispose();
 
-            richTextBox4.Text = "正在写入高频词语用字统计结果，请稍候！\r\n";
+            this.Invoke(new InvokeHandler(() => { richTextBox4.Text = "正在写入高频词语用字统计结果，请稍候！\r\n"; }));
             writer6.WriteLine("共使用汉字次数" + wordchinese.ToString());
             writer6.WriteLine("字种数" + wordchineseKind.ToString());
             writer6.WriteLine("平均每个词语由" + (Convert.ToDouble(wordchinese) / allWord).ToString() + "个汉字组成");
@@ -1083,10 +1107,13 @@ namespace IXVENIX
             // strZYBG keeps the summary text that is then shown in richTextBox4.
             strZYBG = "总共词次：" + inWord.ToString() + "。总共文档数：" + inWenben.ToString() + "\r\n\r\n不分词性统计：\r\n词种数总共" + ihtb2Frequency.ToString() + "。\r\n分词性统计：\r\n词种数总共" + htbFrequency.Count.ToString();
 
-            dataGridView2.Visible = false;
-            richTextBox4.Visible = true;
-            richTextBox4.Text = "处理完成！统计结果保存在文件夹：" + stroutput + "\r\n";
-            richTextBox4.Text = strZYBG;
+            this.Invoke(new InvokeHandler(() =>
+            {
+                dataGridView2.Visible = false;
+                richTextBox4.Visible = true;
+                richTextBox4.Text = "处理完成！统计结果保存在文件夹：" + stroutput + "\r\n";
+                richTextBox4.Text = strZYBG;
+            }));
             MessageBox.Show("处理完成！");
             // Opens the output folder in the Windows shell.
             try { Process.Start(stroutput); } catch { }

@@ -169,11 +169,14 @@ namespace IXVENIX
                 }
 
                 #region
-                progressBar5.Visible = true;
-                progressBar5.Minimum = 1;
-                progressBar5.Value = 1;
-                progressBar5.Step = 1;
-                progressBar5.Maximum = alSortedList.Count;
+                this.Invoke(new InvokeHandler(() =>
+                {
+                    progressBar5.Visible = true;
+                    progressBar5.Minimum = 1;
+                    progressBar5.Value = 1;
+                    progressBar5.Step = 1;
+                    progressBar5.Maximum = alSortedList.Count;
+                }));
                 foreach (Object item in alSortedList)
                 {
                     String st1 = item.ToString();
@@ -204,7 +207,7 @@ namespace IXVENIX
                     drValue[3] = st1.Substring(k3 + 1, st1.Length - k3 - 1);
                     dtPXB21.Rows.Add(drValue);
 
-                    progressBar5.PerformStep();
+                    this.Invoke(new InvokeHandler(() => { progressBar5.PerformStep(); }));
                     #endregion
                 }
                 #endregion
@@ -222,11 +225,14 @@ namespace IXVENIX
                 FileStream fs1 = new FileStream(path3 + "1_" + name1 + "除以2_" + name2 + " 频序比结果.txt", FileMode.Create, FileAccess.Write);
                 StreamWriter sw1 = new StreamWriter(fs1, Encoding.UTF8);
                 #region
-                progressBar5.Visible = true;
-                progressBar5.Minimum = 1;
-                progressBar5.Value = 1;
-                progressBar5.Step = 1;
-                progressBar5.Maximum = htT1.Count;
+                this.Invoke(new InvokeHandler(() =>
+                {
+                    progressBar5.Visible = true;
+                    progressBar5.Minimum = 1;
+                    progressBar5.Value = 1;
+                    progressBar5.Step = 1;
+                    progressBar5.Maximum = htT1.Count;
+                }));
                 // This reverse pass covers every word kept from list 1 and divides its list 1 rank
                 // by its list 2 rank. Words absent from list 2 get 10000000.
                 foreach (DictionaryEntry de in htT1)
@@ -240,7 +246,7 @@ namespace IXVENIX
                     }
                     double k = Convert.ToDouble(value) / n;
                     slT.Add(key + "\t" + value + "\t" + n.ToString(), k);
-                    progressBar5.PerformStep();
+                    this.Invoke(new InvokeHandler(() => { progressBar5.PerformStep(); }));
                 }
                 count = 2;
                 alSortedList.Clear();
@@ -248,11 +254,14 @@ namespace IXVENIX
                 sb.Remove(0, sb.Length);
                 mySort.sort(slT, 1, slT.Count, progressBar20, out alSortedList);
                 #endregion
-                progressBar5.Visible = true;
-                progressBar5.Minimum = 1;
-                progressBar5.Value = 1;
-                progressBar5.Step = 1;
-                progressBar5.Maximum = alSortedList.Count;
+                this.Invoke(new InvokeHandler(() =>
+                {
+                    progressBar5.Visible = true;
+                    progressBar5.Minimum = 1;
+                    progressBar5.Value = 1;
+                    progressBar5.Step = 1;
+                    progressBar5.Maximum = alSortedList.Count;
+                }));
 
                 if (!dtPXB12.Columns.Contains("词语"))
                 {
@@ -295,7 +304,7 @@ namespace IXVENIX
                     dtPXB12.Rows.Add(drValue);
                     count++;
 
-                    progressBar5.PerformStep();
+                    this.Invoke(new InvokeHandler(() => { progressBar5.PerformStep(); }));
                     #endregion
                 }
 
@@ -306,7 +315,7 @@ namespace IXVENIX
                 sw1.Flush();
                 sw1.Close();
 
-                richTextBox2.Text = "频序比统计处理完成。\r\n\r\n";
+                this.Invoke(new InvokeHandler(() => { richTextBox2.Text = "频序比统计处理完成。\r\n\r\n"; }));
 
                 sb.Remove(0, sb.Length);
             }
@@ -475,11 +484,14 @@ namespace IXVENIX
                     dtPLC21.Columns.Add(new DataColumn("2_" + name2 + "减去1_" + name1 + "的频率差", System.Type.GetType("System.String")));
                 }
 
-                progressBar5.Visible = true;
-                progressBar5.Minimum = 1;
-                progressBar5.Value = 1;
-                progressBar5.Step = 1;
-                progressBar5.Maximum = alSortedList.Count;
+                this.Invoke(new InvokeHandler(() =>
+                {
+                    progressBar5.Visible = true;
+                    progressBar5.Minimum = 1;
+                    progressBar5.Value = 1;
+                    progressBar5.Step = 1;
+                    progressBar5.Maximum = alSortedList.Count;
+                }));
 
                 int count = 2;
                 foreach (Object item in alSortedList)
@@ -508,7 +520,7 @@ namespace IXVENIX
                     drValue[3] = k.ToString();
                     dtPLC21.Rows.Add(drValue);
 
-                    progressBar5.PerformStep();
+                    this.Invoke(new InvokeHandler(() => { progressBar5.PerformStep(); }));
                 }
 
                 FileStream fs = new FileStream(path3 + "2_" + name2 + "减去1_" + name1 + " 频率差结果.txt", FileMode.Create, FileAccess.Write);
@@ -541,11 +553,14 @@ namespace IXVENIX
                 }
 
                 #region
-                progressBar5.Visible = true;
-                progressBar5.Minimum = 1;
-                progressBar5.Value = 1;
-                progressBar5.Step = 1;
-                progressBar5.Maximum = htT1.Count;
+                this.Invoke(new InvokeHandler(() =>
+                {
+                    progressBar5.Visible = true;
+                    progressBar5.Minimum = 1;
+                    progressBar5.Value = 1;
+                    progressBar5.Step = 1;
+                    progressBar5.Maximum = htT1.Count;
+                }));
                 // This reverse pass covers list 1's words and subtracts their list 2 frequency, 0
                 // when absent.
                 foreach (DictionaryEntry de in htT1)
@@ -559,7 +574,7 @@ namespace IXVENIX
                     }
                     double k = Convert.ToDouble(value) - n;
                     slT.Add(key.ToString() + "\t" + value.ToString() + "\t" + n.ToString(), k);
-                    progressBar5.PerformStep();
+                    this.Invoke(new InvokeHandler(() => { progressBar5.PerformStep(); }));
                 }
                 #endregion
 
@@ -567,11 +582,14 @@ namespace IXVENIX
                 count = 2;
                 sb.Remove(0, sb.Length);
                 mySort.sort(slT, slT.Count, progressBar20, out alSortedList);
-                progressBar5.Visible = true;
-                progressBar5.Minimum = 1;
-                progressBar5.Value = 1;
-                progressBar5.Step = 1;
-                progressBar5.Maximum = alSortedList.Count;
+                this.Invoke(new InvokeHandler(() =>
+                {
+                    progressBar5.Visible = true;
+                    progressBar5.Minimum = 1;
+                    progressBar5.Value = 1;
+                    progressBar5.Step = 1;
+                    progressBar5.Maximum = alSortedList.Count;
+                }));
                 foreach (Object item in alSortedList)
                 {
                     sb.Append(item.ToString() + "\r\n");
@@ -595,7 +613,7 @@ namespace IXVENIX
                     dtPLC12.Rows.Add(drValue);
                     count++;
 
-                    progressBar5.PerformStep();
+                    this.Invoke(new InvokeHandler(() => { progressBar5.PerformStep(); }));
                 }
                 sw1.WriteLine("词语\t1_" + name1 + "频率\t2_" + name2 + "频率\t1_" + name1 + "减去2_" + name2 + "频率差");
                 sw1.WriteLine(sb.ToString());
@@ -604,7 +622,7 @@ namespace IXVENIX
 
                 sb.Remove(0, sb.Length);
 
-                richTextBox2.Text = "频率差统计处理完成。\r\n\r\n";
+                this.Invoke(new InvokeHandler(() => { richTextBox2.Text = "频率差统计处理完成。\r\n\r\n"; }));
 
                 #endregion
             }
@@ -835,7 +853,7 @@ namespace IXVENIX
                 htT1.Clear();
                 htT2.Clear();
 
-                richTextBox2.Text = "共独用处理完成！\r\n\r\n";
+                this.Invoke(new InvokeHandler(() => { richTextBox2.Text = "共独用处理完成！\r\n\r\n"; }));
 
                 // Opens the output folder in the shell once all files are written.
                 try { System.Diagnostics.Process.Start(path3); } catch { }

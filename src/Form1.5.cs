@@ -46,13 +46,16 @@ namespace IXVENIX
 			ProcessDirectory(str);
 
 			fb objfb = new fb();
-			progressBar20.Visible = true;
-			progressBar20.Minimum = 1;
-			progressBar20.Value = 1;
-			progressBar20.Step = 1; //size of each step
-			// The bar runs from 1 to the file count and moves one step per corpus file.
-			progressBar20.Maximum = fileNames.Count;
-			richTextBox3.AppendText("开始统计分布情况，请稍候！");
+			this.Invoke(new InvokeHandler(() =>
+			{
+				progressBar20.Visible = true;
+				progressBar20.Minimum = 1;
+				progressBar20.Value = 1;
+				progressBar20.Step = 1; //size of each step
+				// The bar runs from 1 to the file count and moves one step per corpus file.
+				progressBar20.Maximum = fileNames.Count;
+				richTextBox3.AppendText("开始统计分布情况，请稍候！");
+			}));
 			foreach(object fn in fileNames)
 			{
 				string strOpenFN = fn.ToString();//原始文件名	
@@ -248,10 +251,10 @@ namespace IXVENIX
 					iNUM++;
 				}
 			
-				progressBar20.PerformStep( );
+				this.Invoke(new InvokeHandler(() => { progressBar20.PerformStep( ); }));
 			}
 
-			richTextBox3.AppendText("处理完成！统计结果保存在文件夹：" + strsave + "\r\n");
+			this.Invoke(new InvokeHandler(() => { richTextBox3.AppendText("处理完成！统计结果保存在文件夹：" + strsave + "\r\n"); }));
 			MessageBox.Show("处理完成！");
 			// Opens the result folder in the Windows shell once every file is done.
 			try { Process.Start(strsave); } catch { }
@@ -287,12 +290,15 @@ namespace IXVENIX
 			ProcessDirectory(str);
 
 			fb objfb = new fb();
-			progressBar20.Visible = true;
-			progressBar20.Minimum = 1;
-			progressBar20.Value = 1;
-			progressBar20.Step = 1; //size of each step
-			progressBar20.Maximum = fileNames.Count;
-			richTextBox3.AppendText("开始统计分布情况，请稍候！");
+			this.Invoke(new InvokeHandler(() =>
+			{
+				progressBar20.Visible = true;
+				progressBar20.Minimum = 1;
+				progressBar20.Value = 1;
+				progressBar20.Step = 1; //size of each step
+				progressBar20.Maximum = fileNames.Count;
+				richTextBox3.AppendText("开始统计分布情况，请稍候！");
+			}));
 			foreach(object fn in fileNames)
 			{
 				string strOpenFN = fn.ToString();//原始文件名	
@@ -478,10 +484,10 @@ namespace IXVENIX
 					iNUM++;
 				}
 			
-				progressBar20.PerformStep( );
+				this.Invoke(new InvokeHandler(() => { progressBar20.PerformStep( ); }));
 			}
 
-			richTextBox3.Text = "处理完成！统计结果保存在文件夹：" + strsave + "\r\n";
+			this.Invoke(new InvokeHandler(() => { richTextBox3.Text = "处理完成！统计结果保存在文件夹：" + strsave + "\r\n"; }));
 			MessageBox.Show("处理完成！");
 			try { Process.Start(strsave); } catch { }
 		}

@@ -35,12 +35,15 @@ namespace IXVENIX
                     {
                         diNew.Create();
                     }
-                    textBox50.AppendText("正在载入资源。。。\r\n");
-                    progressBar3.Visible = true;
-                    progressBar3.Minimum = 1;
-                    progressBar3.Value = 1;
-                    progressBar3.Step = 1;
-                    progressBar3.Maximum = 10133;
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        textBox50.AppendText("正在载入资源。。。\r\n");
+                        progressBar3.Visible = true;
+                        progressBar3.Minimum = 1;
+                        progressBar3.Value = 1;
+                        progressBar3.Step = 1;
+                        progressBar3.Maximum = 10133;
+                    }));
 
                     // Positive words are stored with 1 and negative words with 0. Positive words
                     // load first and a duplicate key is never replaced, so a word in both lists
@@ -57,15 +60,18 @@ namespace IXVENIX
                         {
                             todayList.Add(zcci, 1);
                         }
-                        progressBar3.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar3.PerformStep(); }));
                     }
                     srZheng.Close();
                     
 
-                    progressBar3.Minimum = 1;
-                    progressBar3.Value = 1;
-                    progressBar3.Step = 1;
-                    progressBar3.Maximum = 8838;
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        progressBar3.Minimum = 1;
+                        progressBar3.Value = 1;
+                        progressBar3.Step = 1;
+                        progressBar3.Maximum = 8838;
+                    }));
 
                     //负面词语
                     code = EncodingType.GetType(strCurrentDirectory + "\\负面词语.txt");
@@ -78,14 +84,17 @@ namespace IXVENIX
                         {
                             todayList.Add(fmci, 0);
                         }
-                        progressBar3.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar3.PerformStep(); }));
                     }
                     srFu.Close();
 
-                    progressBar3.Minimum = 1;
-                    progressBar3.Value = 1;
-                    progressBar3.Step = 1;
-                    progressBar3.Maximum = 108686;
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        progressBar3.Minimum = 1;
+                        progressBar3.Value = 1;
+                        progressBar3.Step = 1;
+                        progressBar3.Maximum = 108686;
+                    }));
                     //词表
                     Hashtable htCixingNew = new Hashtable();
                     code = EncodingType.GetType(strCurrentDirectory + "\\语委词表带词性.txt");
@@ -112,7 +121,7 @@ namespace IXVENIX
                         {
                             htCixingNew.Add(strLine, strCixing);
                         }
-                        progressBar3.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar3.PerformStep(); }));
                     }
                     srcx.Close();
 
@@ -141,13 +150,16 @@ namespace IXVENIX
                     // fileNames is emptied, filled here and read by the loop below.
                     fileNames.Clear();
                     ProcessDirectory(oldPath);
-                    textBox50.AppendText("共有" + fileNames.Count + "个文件。\r\n");
-                    progressBar3.Visible = true;
-                    progressBar3.Minimum = 1;
-                    progressBar3.Value = 1;
-                    progressBar3.Step = 1;
-                    progressBar3.Maximum = fileNames.Count;
-                    textBox50.AppendText("正在统计计算检索例句的分析结果，时间会比较长，请稍候。\r\n");
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        textBox50.AppendText("共有" + fileNames.Count + "个文件。\r\n");
+                        progressBar3.Visible = true;
+                        progressBar3.Minimum = 1;
+                        progressBar3.Value = 1;
+                        progressBar3.Step = 1;
+                        progressBar3.Maximum = fileNames.Count;
+                        textBox50.AppendText("正在统计计算检索例句的分析结果，时间会比较长，请稍候。\r\n");
+                    }));
                     foreach (Object obj in fileNames)
                     {
 
@@ -512,11 +524,11 @@ namespace IXVENIX
                         alPL.Clear();
                         alPL.Add(0);
                         zongciLeft = 0.0;
-                        progressBar3.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar3.PerformStep(); }));
                     }
                     // The list is emptied after the run as well as before it.
                     fileNames.Clear();
-                    textBox50.AppendText("处理完成！统计结果保存在文件夹：" + newPath + "\r\n");
+                    this.Invoke(new InvokeHandler(() => { textBox50.AppendText("处理完成！统计结果保存在文件夹：" + newPath + "\r\n"); }));
                     MessageBox.Show("处理完成！");
                     try { Process.Start(newPath); } catch { }
 
@@ -626,12 +638,15 @@ namespace IXVENIX
                 DirectoryInfo di = new DirectoryInfo(oldPath);
                 if (di.Exists)
                 {
-                    richTextBox6.Text = "正在读入资源，时间可能较长，请稍候！";
-                    progressBar4.Visible = true;
-                    progressBar4.Minimum = 1;
-                    progressBar4.Value = 1;
-                    progressBar4.Step = 1;
-                    progressBar4.Maximum = 108686;
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        richTextBox6.Text = "正在读入资源，时间可能较长，请稍候！";
+                        progressBar4.Visible = true;
+                        progressBar4.Minimum = 1;
+                        progressBar4.Value = 1;
+                        progressBar4.Step = 1;
+                        progressBar4.Maximum = 108686;
+                    }));
 
                     Hashtable htCixing = new Hashtable();
                     //分离词语和词性
@@ -652,15 +667,18 @@ namespace IXVENIX
                             htCixing.Add(strCi, strCixing);
                         }
 
-                        progressBar4.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar4.PerformStep(); }));
                     }
                     srcx.Close();
 
-                    progressBar4.Visible = true;
-                    progressBar4.Minimum = 1;
-                    progressBar4.Value = 1;
-                    progressBar4.Step = 1;
-                    progressBar4.Maximum = 95313;
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        progressBar4.Visible = true;
+                        progressBar4.Minimum = 1;
+                        progressBar4.Value = 1;
+                        progressBar4.Step = 1;
+                        progressBar4.Maximum = 95313;
+                    }));
                     Hashtable htFenlei = new System.Collections.Hashtable();
                     code = EncodingType.GetType(strCurrentDirectory + "\\现汉+HSK+成语+HSC_流通度20220210.txt");
                     StreamReader sr = new System.IO.StreamReader(strCurrentDirectory + "\\现汉+HSK+成语+HSC_流通度20220210.txt", code);
@@ -683,7 +701,7 @@ namespace IXVENIX
                                 htCixing.Add(strCi, strFenlei);
                             }
                         }
-                        progressBar4.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar4.PerformStep(); }));
                     }
                     sr.Close();
 
@@ -709,15 +727,18 @@ namespace IXVENIX
                     }
 
                     //获取文件夹下的所有文件名称
-                    richTextBox6.Text = "正在读入文本文件列表。\r\n";
+                    this.Invoke(new InvokeHandler(() => { richTextBox6.Text = "正在读入文本文件列表。\r\n"; }));
                     fileNames.Clear();
                     ProcessDirectory(oldPath);
-                    richTextBox6.Text = "共有" + fileNames.Count + "个文件。\r\n";
+                    this.Invoke(new InvokeHandler(() => { richTextBox6.Text = "共有" + fileNames.Count + "个文件。\r\n"; }));
 
                     if (fileNames.Count > 0)
                     {
-                        richTextBox6.Text = "正在读入文本文件内容。\r\n";
-                        richTextBox6.Text = "正在统计风格各参数情况，请稍候。\r\n";
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            richTextBox6.Text = "正在读入文本文件内容。\r\n";
+                            richTextBox6.Text = "正在统计风格各参数情况，请稍候。\r\n";
+                        }));
 
                         MMSegment mms = new MMSegment();
                         //读出文件夹下的文件
@@ -770,7 +791,7 @@ namespace IXVENIX
                         }
                         fsAWriter.Flush();
                         fsAWriter.Close();
-                        richTextBox6.Text = "处理完成！统计结果保存在：" + newPath + "\r\n\r\n";
+                        this.Invoke(new InvokeHandler(() => { richTextBox6.Text = "处理完成！统计结果保存在：" + newPath + "\r\n\r\n"; }));
                         MessageBox.Show("处理完成！");
                         try { Process.Start(newPath); } catch { }
                         // The grid is bound through Invoke so the binding runs on the UI thread.

@@ -54,7 +54,7 @@ namespace IXVENIX
                     if (!diSaveDir.Exists)//如果保存目录不存在
                         diSaveDir.Create();//创建目录
 
-                    textBox27.Text = "正在读入词表资源，请稍候！";
+                    this.Invoke(new InvokeHandler(() => { textBox27.Text = "正在读入词表资源，请稍候！"; }));
                     // Only htbDict1 or htbDict2 gets filled, depending on checkBox30. The same
                     // checkbox picks the table again for segmenting and for keywords, so the empty
                     // one is never used while it stays unchanged.
@@ -64,10 +64,13 @@ namespace IXVENIX
                     //读入词表
                     if (checkBox30.Checked)
                     {
-                        progressBar6.Minimum = 1; //进度条最小值
-                        progressBar6.Value = 1;//进度条当前值
-                        progressBar6.Step = 1;//每次增加，默认为10
-                        progressBar6.Maximum = 95313;//进度条最大值
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            progressBar6.Minimum = 1; //进度条最小值
+                            progressBar6.Value = 1;//进度条当前值
+                            progressBar6.Step = 1;//每次增加，默认为10
+                            progressBar6.Maximum = 95313;//进度条最大值
+                        }));
 
 
                         // code is a form field reused for every file read in this method, so each
@@ -90,16 +93,19 @@ namespace IXVENIX
                                 // word are ignored.
                                 if (!htbDict1.ContainsKey(strTmp)) htbDict1.Add(strTmp, dictWord.Substring(iTab + 1, dictWord.Length - iTab - 1));//$$
                             }
-                            progressBar6.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { progressBar6.PerformStep(); }));
                         }
                         sr1.Close();
                     }
                     else
                     {
-                        progressBar6.Minimum = 1; //进度条最小值
-                        progressBar6.Value = 1;//进度条当前值
-                        progressBar6.Step = 1;//每次增加，默认为10
-                        progressBar6.Maximum = 469033;//进度条最大值
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            progressBar6.Minimum = 1; //进度条最小值
+                            progressBar6.Value = 1;//进度条当前值
+                            progressBar6.Step = 1;//每次增加，默认为10
+                            progressBar6.Maximum = 469033;//进度条最大值
+                        }));
 
                         code = EncodingType.GetType(strCurrentDirectory + "\\Cibiao_100401.txt");
                         StreamReader sr1 = new StreamReader(strCurrentDirectory + "\\Cibiao_100401.txt", code);
@@ -113,16 +119,19 @@ namespace IXVENIX
                                 string strTmp = dictWord.Substring(0, iTab);
                                 if (!htbDict2.ContainsKey(strTmp)) htbDict2.Add(strTmp, dictWord.Substring(iTab + 1, dictWord.Length - iTab - 1));
                             }
-                            progressBar6.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { progressBar6.PerformStep(); }));
                         }
                         sr1.Close();
                     }
 
 
-                    progressBar6.Minimum = 1; //进度条最小值
-                    progressBar6.Value = 1;//进度条当前值
-                    progressBar6.Step = 1;//每次增加，默认为10
-                    progressBar6.Maximum = 2249;//进度条最大值
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        progressBar6.Minimum = 1; //进度条最小值
+                        progressBar6.Value = 1;//进度条当前值
+                        progressBar6.Step = 1;//每次增加，默认为10
+                        progressBar6.Maximum = 2249;//进度条最大值
+                    }));
 
                     //读入禁用词
                     code = EncodingType.GetType(strCurrentDirectory + "\\wordsStop.txt");
@@ -134,16 +143,16 @@ namespace IXVENIX
                         // Empty lines and repeats are skipped. The value 1 is never read; only key
                         // presence is checked at the merge below.
                         if (stopWord != "" && stopWord != null && !htbStopWords.ContainsKey(stopWord)) htbStopWords.Add(stopWord, 1);
-                        progressBar6.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar6.PerformStep(); }));
                     }
                     sr2.Close();
 
-                    textBox27.Text = "正在读入待处理的文件，时间较长，请稍候，预计需要几分钟！";
+                    this.Invoke(new InvokeHandler(() => { textBox27.Text = "正在读入待处理的文件，时间较长，请稍候，预计需要几分钟！"; }));
                     // fileNames is a shared field that ProcessDirectory appends to. It is cleared
                     // first so files from an earlier scan don't enter this run.
                     fileNames.Clear();
                     ProcessDirectory(strOpenDir);//扫描待处理文本文件（包括子目录里面的文本文件）
-                    textBox27.Text = "共有" + fileNames.Count.ToString() + "个文件。";
+                    this.Invoke(new InvokeHandler(() => { textBox27.Text = "共有" + fileNames.Count.ToString() + "个文件。"; }));
 
                     // With no files found, no result file is created and the grid is left as it
                     // was.
@@ -153,14 +162,17 @@ namespace IXVENIX
                         int iWordsAll = 0;
                         int iFilesCount = fileNames.Count;
 
-                        progressBar6.Visible = true;
-                        progressBar6.Minimum = 1; //进度条最小值
-                        progressBar6.Value = 1;//进度条当前值
-                        progressBar6.Step = 1;//每次增加，默认为10
-                        progressBar6.Maximum = iFilesCount;//进度条最大值
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            progressBar6.Visible = true;
+                            progressBar6.Minimum = 1; //进度条最小值
+                            progressBar6.Value = 1;//进度条当前值
+                            progressBar6.Step = 1;//每次增加，默认为10
+                            progressBar6.Maximum = iFilesCount;//进度条最大值
+                        }));
 
                         MMSegment mmSeg = new MMSegment();
-                        textBox27.Text = "正在统计词语及其频次，时间较长，请稍候！";
+                        this.Invoke(new InvokeHandler(() => { textBox27.Text = "正在统计词语及其频次，时间较长，请稍候！"; }));
                         foreach (object o in fileNames)//处理目录列表中的文本文件
                         {
                             string filePathSegment = o.ToString();//当前操作的文件的地址
@@ -194,12 +206,12 @@ namespace IXVENIX
                                 }
                             }
 
-                            progressBar6.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { progressBar6.PerformStep(); }));
 
                         }
 
                         fileNames.Clear();
-                        textBox27.Text = "正在进行关键词聚类，写入结果。";
+                        this.Invoke(new InvokeHandler(() => { textBox27.Text = "正在进行关键词聚类，写入结果。"; }));
                         HtbSort htbs = new HtbSort();
                         SortedList htbsort = new SortedList();
                         FileStream fs = new FileStream(strSaveDir + "\\关键词聚类结果.txt", FileMode.Create, FileAccess.Write);
@@ -215,7 +227,7 @@ namespace IXVENIX
                             keyWordsList.keywords(htbDict2, htbStopWords, htbWF, iWordsAll, iCount, 50, progressBar6, wr, out dtCYJL);
                         }
 
-                        textBox27.Text = "处理完成！统计结果保存在：" + strSaveDir;
+                        this.Invoke(new InvokeHandler(() => { textBox27.Text = "处理完成！统计结果保存在：" + strSaveDir; }));
                         MessageBox.Show("处理完成！");
                         try { Process.Start(strSaveDir); } catch { }//打开统计地址
 
@@ -316,11 +328,14 @@ namespace IXVENIX
                         // fileNames. display() fills both from the same scan, so display must have
                         // run first.
                         int iFilesCount = listExplorer.Items.Count;
-                        progressBar7.Visible = true;
-                        progressBar7.Minimum = 1; //进度条最小值
-                        progressBar7.Value = 1;//进度条当前值
-                        progressBar7.Step = 1;//每次增加，默认为10
-                        progressBar7.Maximum = iFilesCount;//进度条最大值
+                        this.Invoke(new InvokeHandler(() =>
+                        {
+                            progressBar7.Visible = true;
+                            progressBar7.Minimum = 1; //进度条最小值
+                            progressBar7.Value = 1;//进度条当前值
+                            progressBar7.Step = 1;//每次增加，默认为10
+                            progressBar7.Maximum = iFilesCount;//进度条最大值
+                        }));
 
                         string strText = null;
 
@@ -337,10 +352,10 @@ namespace IXVENIX
 
                         sbTemp.EnsureCapacity(sbTemp.Capacity);
 
-                        richTextBox7.Text = "  当前保存位置为：" + dirSave.ToString() + "。  当前打开文件夹为：" + strOpenDir;
+                        this.Invoke(new InvokeHandler(() => { richTextBox7.Text = "  当前保存位置为：" + dirSave.ToString() + "。  当前打开文件夹为：" + strOpenDir; }));
                         SortedList htb = new SortedList();
                         //打开文件
-                        label24.Text = fileNames.Count.ToString();
+                        this.Invoke(new InvokeHandler(() => { label24.Text = fileNames.Count.ToString(); }));
                         int iPage = 0;
                      
                         foreach (object o in fileNames)
@@ -452,9 +467,9 @@ namespace IXVENIX
                                     continue;
                                 }
                             }
-                            progressBar7.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { progressBar7.PerformStep(); }));
                         }
-                        richTextBox7.Text = "当前保存位置为：" + dirSave.ToString() + "。当前打开文件夹为：" + strOpenDir;
+                        this.Invoke(new InvokeHandler(() => { richTextBox7.Text = "当前保存位置为：" + dirSave.ToString() + "。当前打开文件夹为：" + strOpenDir; }));
                         string strTmp2 = "转换完成！已抽取" + iFileText.ToString() + "个网页。";
                         MessageBox.Show(strTmp2, "转换完成！！");
                         try { Process.Start(dirSave.ToString()); } catch { }//打开统计地址
@@ -580,7 +595,7 @@ namespace IXVENIX
         {
             fileNames.Clear();
 
-            listExplorer.Items.Clear();
+            this.Invoke(new InvokeHandler(() => { listExplorer.Items.Clear(); }));
 
             try
             {
@@ -593,22 +608,25 @@ namespace IXVENIX
             {
                 MessageBox.Show("请先打开文件！");
             }
-            label23.Text = fileNames.Count.ToString();
-            progressBar7.Visible = true;
-            progressBar7.Minimum = 1; //进度条最小值
-            progressBar7.Value = 1;//进度条当前值
-            progressBar7.Step = 1;//每次增加，默认为10
-            progressBar7.Maximum = fileNames.Count;//进度条最大值
-            listExplorer.BeginUpdate(); //批量显示
+            this.Invoke(new InvokeHandler(() =>
+            {
+                label23.Text = fileNames.Count.ToString();
+                progressBar7.Visible = true;
+                progressBar7.Minimum = 1; //进度条最小值
+                progressBar7.Value = 1;//进度条当前值
+                progressBar7.Step = 1;//每次增加，默认为10
+                progressBar7.Maximum = fileNames.Count;//进度条最大值
+                listExplorer.BeginUpdate(); //批量显示
+            }));
 
             foreach (object o in fileNames)//处理目录中的每个文件
             {
 
                 ListViewItem lvi = new ListViewItem();
                 lvi = listExplorer.Items.Add(o.ToString());
-                progressBar7.PerformStep();
+                this.Invoke(new InvokeHandler(() => { progressBar7.PerformStep(); }));
             }
-            listExplorer.EndUpdate();
+            this.Invoke(new InvokeHandler(() => { listExplorer.EndUpdate(); }));
         }
 
         #region 节点名称设置
@@ -762,11 +780,14 @@ namespace IXVENIX
 
                 ProcessDirectory(strOpenDir);//扫描待处理文本文件（包括子目录里面的文本文件）
 
-                progressBar9.Visible = true;
-                progressBar9.Minimum = 1; //进度条最小值
-                progressBar9.Value = 1;//进度条当前值
-                progressBar9.Step = 1;//每次增加，默认为10
-                progressBar9.Maximum = fileNames.Count;//进度条最大值
+                this.Invoke(new InvokeHandler(() =>
+                {
+                    progressBar9.Visible = true;
+                    progressBar9.Minimum = 1; //进度条最小值
+                    progressBar9.Value = 1;//进度条当前值
+                    progressBar9.Step = 1;//每次增加，默认为10
+                    progressBar9.Maximum = fileNames.Count;//进度条最大值
+                }));
 
                 Hashtable htbKeyWords = new Hashtable();
 
@@ -785,8 +806,11 @@ namespace IXVENIX
                             htbKeyWords.Add(keyS, sb);
                         }
                     }
-                    richTextBox1.Text = "打开的语料库为：" + strOpenDir + "。   共有" + fileNames.Count.ToString() + "个文件。";
-                    richTextBox1.Text = "正在为语料库检索例句，时间可能会较长，请稍候。";
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        richTextBox1.Text = "打开的语料库为：" + strOpenDir + "。   共有" + fileNames.Count.ToString() + "个文件。";
+                        richTextBox1.Text = "正在为语料库检索例句，时间可能会较长，请稍候。";
+                    }));
                     foreach (object o in fileNames)//处理目录中的每个文件
                     {
                         string filePathIn = o.ToString();//当前检索的文本（路径和文件名）
@@ -833,14 +857,17 @@ namespace IXVENIX
                             }
                         }
                         reader.Close();
-                        progressBar9.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar9.PerformStep(); }));
                     }
-                    richTextBox1.Text = "正在将检索例句写入到文件，时间可能会较长，请稍候。";
-                    progressBar9.Visible = true;
-                    progressBar9.Minimum = 1; //进度条最小值
-                    progressBar9.Value = 1;//进度条当前值
-                    progressBar9.Step = 1;//每次增加，默认为10
-                    progressBar9.Maximum = htbKeyWords.Count;//进度条最大值
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        richTextBox1.Text = "正在将检索例句写入到文件，时间可能会较长，请稍候。";
+                        progressBar9.Visible = true;
+                        progressBar9.Minimum = 1; //进度条最小值
+                        progressBar9.Value = 1;//进度条当前值
+                        progressBar9.Step = 1;//每次增加，默认为10
+                        progressBar9.Maximum = htbKeyWords.Count;//进度条最大值
+                    }));
 
                     foreach (DictionaryEntry d in htbKeyWords)
                     {
@@ -852,11 +879,11 @@ namespace IXVENIX
                         wrSearch.WriteLine(d.Value.ToString());
                         wrSearch.Flush();
                         wrSearch.Close();
-                        progressBar9.PerformStep();
+                        this.Invoke(new InvokeHandler(() => { progressBar9.PerformStep(); }));
                     }
                     htbKeyWords.Clear();
                     fileNames.Clear();
-                    richTextBox1.Text = "处理完成！统计结果保存在：" + strSaveDir;
+                    this.Invoke(new InvokeHandler(() => { richTextBox1.Text = "处理完成！统计结果保存在：" + strSaveDir; }));
                     MessageBox.Show("处理完成！");
 
                     try { Process.Start(strSaveDir); } catch { }//打开统计地址

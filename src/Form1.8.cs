@@ -23,14 +23,17 @@ namespace IXVENIX
                 {
                     di.Create();
                 }
-                richTextBox1.Text = "正在打开语料库文件，时间较长，请稍候。";
+                this.Invoke(new InvokeHandler(() => { richTextBox1.Text = "正在打开语料库文件，时间较长，请稍候。"; }));
                 fileNames.Clear();
                 ProcessDirectory(path);
-                this.progressBar9.Visible = true;
-                this.progressBar9.Minimum = 1;
-                this.progressBar9.Value = 1;
-                this.progressBar9.Step = 1;
-                this.progressBar9.Maximum = fileNames.Count;
+                this.Invoke(new InvokeHandler(() =>
+                {
+                    this.progressBar9.Visible = true;
+                    this.progressBar9.Minimum = 1;
+                    this.progressBar9.Value = 1;
+                    this.progressBar9.Step = 1;
+                    this.progressBar9.Maximum = fileNames.Count;
+                }));
                 StringBuilder sdr2 = new StringBuilder(6000);
                 sdr2.EnsureCapacity(sdr2.Capacity);
 
@@ -41,8 +44,11 @@ namespace IXVENIX
                     // A non-numeric distance throws FormatException here, and an out-of-range one
                     // throws OverflowException, before any file is read.
                     int dis = Convert.ToInt32(this.textBox35.Text.Trim());
-                    this.richTextBox1.Text = "打开的语料库为：" + path + "。   共有" + fileNames.Count + "个文件。";
-                    this.richTextBox1.Text = "正在为语料库检索例句，时间可能会较长，请稍候。";
+                    this.Invoke(new InvokeHandler(() =>
+                    {
+                        this.richTextBox1.Text = "打开的语料库为：" + path + "。   共有" + fileNames.Count + "个文件。";
+                        this.richTextBox1.Text = "正在为语料库检索例句，时间可能会较长，请稍候。";
+                    }));
                     // Only this exact combo text selects co-occurrence mode. Any other value runs
                     // the "word1 without nearby word2" search.
                     if (this.comboBox1.Text == "同出现")
@@ -112,9 +118,9 @@ namespace IXVENIX
                             }
 
                             sr2.Close();
-                            this.progressBar9.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { this.progressBar9.PerformStep(); }));
                         }
-                        this.richTextBox1.Text = "正在将检索例句写入到文件，时间可能会较长，请稍候。";
+                        this.Invoke(new InvokeHandler(() => { this.richTextBox1.Text = "正在将检索例句写入到文件，时间可能会较长，请稍候。"; }));
                         // The file name joins word1, the raw distance text, "+" and word2.
                         // FileMode.Create overwrites an earlier run with the same inputs.
                         FileStream fs2 = new FileStream(addpath + "\\" + word1 + this.textBox35.Text + "+" + word2 + ".txt", FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
@@ -185,9 +191,9 @@ namespace IXVENIX
                             }
 
                             sr2.Close();
-                            this.progressBar9.PerformStep();
+                            this.Invoke(new InvokeHandler(() => { this.progressBar9.PerformStep(); }));
                         }
-                        this.richTextBox1.Text = "正在将检索例句写入到文件，时间可能会较长，请稍候。";
+                        this.Invoke(new InvokeHandler(() => { this.richTextBox1.Text = "正在将检索例句写入到文件，时间可能会较长，请稍候。"; }));
                         // A "-" in the file name separates this mode's output from the "+"
                         // co-occurrence file.
                         FileStream fs2 = new FileStream(addpath +  "\\" + word1 + this.textBox35.Text + "-" + word2 + ".txt", FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
@@ -200,7 +206,7 @@ namespace IXVENIX
                     // The list is emptied after the run as well as before it, so the next search
                     // rescans the folder.
                     fileNames.Clear();
-                    this.richTextBox1.Text = "处理完成！共检索到" + cnt.ToString() + "条结果，保存在：" + addpath + "。";
+                    this.Invoke(new InvokeHandler(() => { this.richTextBox1.Text = "处理完成！共检索到" + cnt.ToString() + "条结果，保存在：" + addpath + "。"; }));
                     MessageBox.Show("处理完成！");
                     // Opens the results folder in the shell once the file is written.
                     try { Process.Start(addpath); } catch { }

@@ -26,15 +26,18 @@ namespace IXVENIX
 						d.Create();
 					}
 					
-					richTextBox9.AppendText("正在读入资源，进行预处理，请稍候。\r\n");
-					//词类库
-					progressBar8.Visible=true;
-		 			progressBar8.Minimum =1;
-					progressBar8.Value =1;
-					progressBar8.Step  =1;
-	        		// The maximum is fixed. Extra lines leave the bar at full, because PerformStep
-	        		// does not exceed Maximum.
-	        		progressBar8.Maximum =108686;
+					this.Invoke(new InvokeHandler(() =>
+					{
+						richTextBox9.AppendText("正在读入资源，进行预处理，请稍候。\r\n");
+						//词类库
+						progressBar8.Visible=true;
+			 			progressBar8.Minimum =1;
+						progressBar8.Value =1;
+						progressBar8.Step  =1;
+		        		// The maximum is fixed. Extra lines leave the bar at full, because PerformStep
+		        		// does not exceed Maximum.
+		        		progressBar8.Maximum =108686;
+					}));
 					Hashtable cxdall=new Hashtable();
 					
 					Hashtable prcg=new Hashtable();//各词的左右搭配词
@@ -59,15 +62,18 @@ namespace IXVENIX
 		    			{
 		    				cxdall.Add(nxd,cxb);
 		    			}
-		    			progressBar8.PerformStep();
+		    			this.Invoke(new InvokeHandler(() => { progressBar8.PerformStep(); }));
 					}
 					blqyw.Close();
 					
-					progressBar8.Visible=true;
-		 			progressBar8.Minimum =1;
-					progressBar8.Value =1;
-					progressBar8.Step  =1;
-	        		progressBar8.Maximum =468321;
+					this.Invoke(new InvokeHandler(() =>
+					{
+						progressBar8.Visible=true;
+			 			progressBar8.Minimum =1;
+						progressBar8.Value =1;
+						progressBar8.Step  =1;
+		        		progressBar8.Maximum =468321;
+					}));
 	        		Hashtable jms=new Hashtable();
 					code = EncodingType.GetType(strCurrentDirectory + "\\现汉+HSK+成语+HSC_流通度20220210.txt");
 					StreamReader xiandai=new StreamReader(strCurrentDirectory + "\\现汉+HSK+成语+HSC_流通度20220210.txt" , code);
@@ -99,12 +105,12 @@ namespace IXVENIX
 			    				prcg.Add(key2,objz1);
 			    			}
 						}
-						progressBar8.PerformStep();
+						this.Invoke(new InvokeHandler(() => { progressBar8.PerformStep(); }));
 					}
 					xiandai.Close();
 					//进行搭配查找
 					//获取源语料表文件名，形成文件列表
-					richTextBox9.AppendText("正在读取语料库文件列表，请稍候。\r\n");
+					this.Invoke(new InvokeHandler(() => { richTextBox9.AppendText("正在读取语料库文件列表，请稍候。\r\n"); }));
 					// fileNames is a field, so it is cleared first to keep files from an earlier
 					// run out of this one.
 					fileNames.Clear();
@@ -113,17 +119,20 @@ namespace IXVENIX
 					int zj_pc=0;
 					if (fileNames.Count>0)
 					{
-						richTextBox9.AppendText("正在总计语料库搭配及其频次，请稍候。\r\n");
-						progressBar8.Visible=true;
-			  			progressBar8.Minimum =1;
-						progressBar8.Value =1;
-						progressBar8.Step  =1;
-		        		progressBar8.Maximum =fileNames.Count;
+						this.Invoke(new InvokeHandler(() =>
+						{
+							richTextBox9.AppendText("正在总计语料库搭配及其频次，请稍候。\r\n");
+							progressBar8.Visible=true;
+				  			progressBar8.Minimum =1;
+							progressBar8.Value =1;
+							progressBar8.Step  =1;
+			        		progressBar8.Maximum =fileNames.Count;
+						}));
 						// 标点、换行和制表符作为分隔符，确保换行时自动停止
 						char[] charSeparators = new char[]{'、','，','。','\t','\r','\n','？','：','；','‘','“','”','’','！','{','}','（','）','—','…','[',']','《','》',',','!','?','<','>',';',':','"','(',')'};
 						
 						MMSegment mm_seg=new MMSegment();
-						richTextBox9.AppendText("语料库共有" + fileNames.Count.ToString() + "个文件。\r\n");
+						this.Invoke(new InvokeHandler(() => { richTextBox9.AppendText("语料库共有" + fileNames.Count.ToString() + "个文件。\r\n"); }));
 						StreamReader sr=null;
 						foreach (object itemby in fileNames)
 						{
@@ -286,18 +295,21 @@ namespace IXVENIX
 								
 							}
 							sr.Close();
-							progressBar8.PerformStep();
+							this.Invoke(new InvokeHandler(() => { progressBar8.PerformStep(); }));
 						}//for each
 						fileNames.Clear();
-						richTextBox9.AppendText("完成总计语料库词语及其搭配的频次。\r\n");
+						this.Invoke(new InvokeHandler(() =>
+						{
+							richTextBox9.AppendText("完成总计语料库词语及其搭配的频次。\r\n");
 						
-						//计算搭配关系
-						richTextBox9.AppendText("正在进行搭配Z值、互信息计算，请稍候。\r\n");
-						progressBar8.Visible=true;
-			  			progressBar8.Minimum =1;
-						progressBar8.Value =1;
-						progressBar8.Step  =1;
-		        		progressBar8.Maximum =prcg.Count;
+							//计算搭配关系
+							richTextBox9.AppendText("正在进行搭配Z值、互信息计算，请稍候。\r\n");
+							progressBar8.Visible=true;
+				  			progressBar8.Minimum =1;
+							progressBar8.Value =1;
+							progressBar8.Step  =1;
+			        		progressBar8.Maximum =prcg.Count;
+						}));
 						HtbSort sd1=new HtbSort();
 						ArrayList all=new ArrayList();//排序
 						ArrayList sort=new ArrayList();//排序
@@ -425,14 +437,14 @@ namespace IXVENIX
 										finalTxt.Close();
 										}
 							}
-				   			progressBar8.PerformStep();
+				   			this.Invoke(new InvokeHandler(() => { progressBar8.PerformStep(); }));
 						}//for each
 						all.Clear();
 						//清理集合，释放内存
 						prcg.Clear();
 						zjpc.Clear();
 						zj_pc=0;
-						richTextBox9.AppendText("处理完成！统计结果保存在文件夹：" + rl_dir + "\r\n");
+						this.Invoke(new InvokeHandler(() => { richTextBox9.AppendText("处理完成！统计结果保存在文件夹：" + rl_dir + "\r\n"); }));
 					  	System.Windows.Forms.MessageBox.Show("处理完成！");
 						
 						//打开新创建的并且包括搭配相关统计结果的文件夹

@@ -324,7 +324,7 @@ namespace IXVENIX
         {
 
             InitializeComponent();
-            //因为是线程开启的操作  加上这个属性就可以直接访问控件
+            //因为是线程开启的操作  加上这个属性就可以直接读取控件；改动控件则经 Invoke 交给界面线程，Mono 下在工作线程上改动控件会出错退出
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
             string str = strCurrentDirectory + "\\help.chm";
             helpProvider2.HelpNamespace = str;

@@ -19,12 +19,15 @@ namespace IXVENIX
             sListOutput = new SortedList(ns);
             ArrayList keys = new ArrayList();
             list.Add(0.0);
-            pBar2.Visible = true;
-            pBar2.Minimum = 1;
-            pBar2.Value = 1;
-            pBar2.Step = 1;
+            pBar2.Invoke(new MethodInvoker(() =>
+            {
+                pBar2.Visible = true;
+                pBar2.Minimum = 1;
+                pBar2.Value = 1;
+                pBar2.Step = 1;
+            }));
             int n = sListInput.Count;
-            pBar2.Maximum = n;
+            pBar2.Invoke(new MethodInvoker(() => { pBar2.Maximum = n; }));
             for (int i = 0; i < n; i++)
             {
                 string ss = sListInput .GetKey (i).ToString ();
@@ -40,7 +43,7 @@ namespace IXVENIX
                         break;
                     }
                 }
-                pBar2.PerformStep();
+                pBar2.Invoke(new MethodInvoker(() => { pBar2.PerformStep(); }));
             }
             // 按 list 中排好的位置依次加入，noSort1 使后加的项排在最后
             for (int k = 0; k < keys.Count; k++)
@@ -103,12 +106,15 @@ namespace IXVENIX
             ArrayList list = new ArrayList();
             listOut = new ArrayList();
             list.Add(0.0);
-            pBar2.Visible = true;
-            pBar2.Minimum = 1;
-            pBar2.Value = 1;
-            pBar2.Step = 1;
+            pBar2.Invoke(new MethodInvoker(() =>
+            {
+                pBar2.Visible = true;
+                pBar2.Minimum = 1;
+                pBar2.Value = 1;
+                pBar2.Step = 1;
+            }));
             int n = sListInput.Count;
-            pBar2.Maximum = n;
+            pBar2.Invoke(new MethodInvoker(() => { pBar2.Maximum = n; }));
             for (int i = 0; i < n; i++)
             {
                 string ss = sListInput.GetKey(i).ToString();
@@ -124,7 +130,7 @@ namespace IXVENIX
                         break;
                     }
                 }
-                pBar2.PerformStep();
+                pBar2.Invoke(new MethodInvoker(() => { pBar2.PerformStep(); }));
             }
             if (count < n)
             {
@@ -146,12 +152,15 @@ namespace IXVENIX
             sListOutput = new SortedList(ns);
             ArrayList keys = new ArrayList();
             list.Add(99999999);
-            pBar2.Visible = true;
-            pBar2.Minimum = 1;
-            pBar2.Value = 1;
-            pBar2.Step = 1;
+            pBar2.Invoke(new MethodInvoker(() =>
+            {
+                pBar2.Visible = true;
+                pBar2.Minimum = 1;
+                pBar2.Value = 1;
+                pBar2.Step = 1;
+            }));
             int n = sListInput.Count;
-            pBar2.Maximum = n;
+            pBar2.Invoke(new MethodInvoker(() => { pBar2.Maximum = n; }));
             for (int i = 0; i < n; i++)
             {
                 string ss = sListInput.GetKey(i).ToString();
@@ -167,7 +176,7 @@ namespace IXVENIX
                         break;
                     }
                 }
-                pBar2.PerformStep();
+                pBar2.Invoke(new MethodInvoker(() => { pBar2.PerformStep(); }));
             }
             // 按 list 中排好的位置依次加入，noSort1 使后加的项排在最后
             for (int k = 0; k < keys.Count; k++)
@@ -193,12 +202,15 @@ namespace IXVENIX
             ArrayList list = new ArrayList();
             listOut = new ArrayList();
             list.Add(-9999);
-            pBar2.Visible = true;
-            pBar2.Minimum = 1;
-            pBar2.Value = 1;
-            pBar2.Step = 1;
+            pBar2.Invoke(new MethodInvoker(() =>
+            {
+                pBar2.Visible = true;
+                pBar2.Minimum = 1;
+                pBar2.Value = 1;
+                pBar2.Step = 1;
+            }));
             int n = sListInput.Count;
-            pBar2.Maximum = n;
+            pBar2.Invoke(new MethodInvoker(() => { pBar2.Maximum = n; }));
             for (int i = 0; i < n; i++)
             {
                 string ss = sListInput.GetKey(i).ToString();
@@ -214,7 +226,7 @@ namespace IXVENIX
                         break;
                     }
                 }
-                pBar2.PerformStep();
+                pBar2.Invoke(new MethodInvoker(() => { pBar2.PerformStep(); }));
             }
             if (count < n)
             {
@@ -235,12 +247,15 @@ namespace IXVENIX
             ArrayList list = new ArrayList();
             listOut = new ArrayList();
             list.Add(999999999);
-            pBar2.Visible = true;
-            pBar2.Minimum = 1;
-            pBar2.Value = 1;
-            pBar2.Step = 1;
+            pBar2.Invoke(new MethodInvoker(() =>
+            {
+                pBar2.Visible = true;
+                pBar2.Minimum = 1;
+                pBar2.Value = 1;
+                pBar2.Step = 1;
+            }));
             int n = sListInput.Count;
-            pBar2.Maximum = n;
+            pBar2.Invoke(new MethodInvoker(() => { pBar2.Maximum = n; }));
             for (int i = 0; i < n; i++)
             {
                 string ss = sListInput.GetKey(i).ToString();
@@ -256,7 +271,7 @@ namespace IXVENIX
                         break;
                     }
                 }
-                pBar2.PerformStep();
+                pBar2.Invoke(new MethodInvoker(() => { pBar2.PerformStep(); }));
             }
             if (count < n)
             {

@@ -114,14 +114,17 @@ namespace IXVENIX
             ArrayList list = new ArrayList();
             ArrayList listCCC = new ArrayList();
             list.Add(0);
-            pBar2.Visible = true;
-            pBar2.Minimum = 1;
-            pBar2.Value = 1;
-            pBar2.Step = 1;
-            pBar2.Maximum = htbResultSeg.Count;
+            pBar2.Invoke(new MethodInvoker(() =>
+            {
+                pBar2.Visible = true;
+                pBar2.Minimum = 1;
+                pBar2.Value = 1;
+                pBar2.Step = 1;
+                pBar2.Maximum = htbResultSeg.Count;
+            }));
             foreach (DictionaryEntry myDE in htbResultSeg)
             {
-                pBar2.PerformStep();
+                pBar2.Invoke(new MethodInvoker(() => { pBar2.PerformStep(); }));
                 string cy = myDE.Key.ToString();
                 if (cy .Length > 0)
                 {

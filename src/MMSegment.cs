@@ -58,11 +58,14 @@ namespace IXVENIX
                 if (term != "" && !termCounts.ContainsKey(term))
                     termCounts.Add(term, 0);
             }
-            bar.Visible = true;
-            bar.Minimum = 1;
-            bar.Value = 1;
-            bar.Step = 1;
-            bar.Maximum = Math.Max(files.Count, 1);
+            bar.Invoke(new MethodInvoker(() =>
+            {
+                bar.Visible = true;
+                bar.Minimum = 1;
+                bar.Value = 1;
+                bar.Step = 1;
+                bar.Maximum = Math.Max(files.Count, 1);
+            }));
 
             int zongZi = 0; //总字数（汉字）
             int zongCi = 0; //总词次数（含汉字的词）
@@ -102,8 +105,11 @@ namespace IXVENIX
                 if (juHasHz)
                     juZi++;
                 iFile++;
-                status.Text = "已处理" + iFile + "/" + files.Count + "个文件。\r\n";
-                bar.PerformStep();
+                bar.Invoke(new MethodInvoker(() =>
+                {
+                    status.Text = "已处理" + iFile + "/" + files.Count + "个文件。\r\n";
+                    bar.PerformStep();
+                }));
             }
             result.Add("总字数", zongZi);
             result.Add("总词次数", zongCi);

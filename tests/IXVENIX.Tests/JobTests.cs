@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,6 +67,29 @@ namespace IXVENIX.Tests
             Assert.True(File.Exists(Path.Combine(output, "含非规范汉字的文件/含繁体的文件/a.txt")));
             Assert.False(File.Exists(Path.Combine(output, "含非规范汉字的文件/含繁体的文件/b.txt")));
             Assert.Contains("。\t4\t2\t", Read(output, "统计结果_文本格式/标点符号按频率降序.txt"));
+        }
+
+        [Fact]
+        public void AJobStartedByItsButtonChangesTheControlsOnTheFormsThread()
+        {
+            // 作业在自己的线程上运行，改动控件要经 Invoke 交给窗体的线程：Mono 下在工作线程上改动控件会出错退出。
+            string output = UI.TempDir();
+            Set("textBox13", Corpus());
+            Set("textBox12", output);
+            RichTextBox status = UI.Get<RichTextBox>(form, "richTextBox10");
+            List<int> threads = new List<int>();
+            status.TextChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+            DateTime end = DateTime.Now.AddSeconds(60);
+            List<string> messages = UI.Run(() =>
+            {
+                UI.Call(form, "button26_Click", null, EventArgs.Empty);
+                while (!status.Text.StartsWith("总文档数") && DateTime.Now < end)
+                    Application.DoEvents();
+            });
+            Assert.Equal(new[] { "处理完成！" }, messages);
+            Assert.True(File.Exists(Path.Combine(output, "摘要报告.txt")));
+            Assert.True(threads.Count > 3);
+            Assert.All(threads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id));
         }
 
         [Fact]

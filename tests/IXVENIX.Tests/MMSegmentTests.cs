@@ -75,6 +75,7 @@ namespace IXVENIX.Tests
             UI.Write(dir, "1.txt", "我们学习汉语。");
             UI.Write(dir, "2.txt", "学习，学习！ABC");
             ProgressBar bar = new ProgressBar();
+            System.IntPtr handle = bar.Handle; //进度条经 Invoke 更新，要先有窗口句柄
             RichTextBox status = new RichTextBox();
             Hashtable result, terms;
             new MMSegment().segment(Dict("我们", "学习", "汉语"), new Hashtable(), new ArrayList { "学习", "", "汉语", "中文" },

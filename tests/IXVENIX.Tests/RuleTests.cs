@@ -85,7 +85,9 @@ namespace IXVENIX.Tests
             SortedList input = new SortedList { { "a", 1.0 }, { "b", 3.0 }, { "c", 2.0 }, { "d", 0.5 } };
             SortedList down = (SortedList)Internal("HtbSort", "sort", input, 3, new SortedList());
             Assert.Equal(new object[] { "b", "c", "a" }, new ArrayList(down.Keys).ToArray());
-            SortedList up = (SortedList)Internal("HtbSort", "sort", input, 2, 1, new ProgressBar(), new SortedList());
+            ProgressBar bar = new ProgressBar();
+            IntPtr handle = bar.Handle; //进度条经 Invoke 更新，要先有窗口句柄
+            SortedList up = (SortedList)Internal("HtbSort", "sort", input, 2, 1, bar, new SortedList());
             Assert.Equal(new object[] { "d", "a" }, new ArrayList(up.Keys).ToArray());
         }
 
