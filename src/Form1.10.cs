@@ -328,7 +328,7 @@ namespace IXVENIX
             //保存结果文件夹路径
             string resultpath = textBox36.Text.Trim() + @"\"; //文件目录
             // Both paths must be absolute.
-            if (Path.IsPathRooted(dir) && Path.IsPathRooted(resultpath))
+            if (Path.IsPathRooted(dir) && Path.IsPathRooted(textBox36.Text.Trim()))
             {
                 DirectoryInfo theFolder = new DirectoryInfo(dir);
                 if (theFolder.Exists)

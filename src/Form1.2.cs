@@ -49,9 +49,9 @@ namespace IXVENIX
             // Later paths add "\\" again, which gives a doubled separator that Windows path
             // handling accepts.
             string resultsDir = textBox12.Text.Trim() + "\\"; //检索结果路径            
-            // Both paths must be absolute. resultsDir already has a backslash appended, which
-            // counts as rooted on Windows but not under Mono.
-            if (Path.IsPathRooted(copusDir) && Path.IsPathRooted(resultsDir))
+            // Both paths must be absolute. The save folder is tested as typed, because resultsDir
+            // with its appended backslash would count as rooted even when the box is empty.
+            if (Path.IsPathRooted(copusDir) && Path.IsPathRooted(textBox12.Text.Trim()))
             {
                 DirectoryInfo dirInfo = new DirectoryInfo(copusDir);
                 if (dirInfo.Exists == true)

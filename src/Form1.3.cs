@@ -38,7 +38,7 @@ namespace IXVENIX
       string stroutput = textBox18.Text.Trim() + "\\";
 
       // Both paths must be absolute; relative paths are rejected.
-      if (Path.IsPathRooted(strInput) && Path.IsPathRooted(stroutput))
+      if (Path.IsPathRooted(strInput) && Path.IsPathRooted(textBox18.Text.Trim()))
       {
         DirectoryInfo my1 = new DirectoryInfo(strInput);
         if (my1.Exists)

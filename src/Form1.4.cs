@@ -35,7 +35,7 @@ namespace IXVENIX
             string path2 = textBox20.Text.Trim();
             string path3 = textBox3.Text.Trim() + "\\";
             // Each path must be absolute. Otherwise nothing is computed.
-            if (Path.IsPathRooted(path1) && Path.IsPathRooted(path2) && Path.IsPathRooted(path3))
+            if (Path.IsPathRooted(path1) && Path.IsPathRooted(path2) && Path.IsPathRooted(textBox3.Text.Trim()))
             {
                 int i = 0;
                 if (textBox33.Text.Trim() != "")
@@ -336,7 +336,7 @@ namespace IXVENIX
             string path1 = textBox26.Text.Trim();
             string path2 = textBox20.Text.Trim();
             string path3 = textBox3.Text.Trim() + "\\";
-            if (Path.IsPathRooted(path1) && Path.IsPathRooted(path2) && Path.IsPathRooted(path3))
+            if (Path.IsPathRooted(path1) && Path.IsPathRooted(path2) && Path.IsPathRooted(textBox3.Text.Trim()))
             {
                 int i = 9999999;
                 if (textBox33.Text.Trim() != "")
@@ -646,7 +646,7 @@ namespace IXVENIX
             string path2 = textBox20.Text.Trim();
             string path3 = textBox3.Text.Trim() + "\\";
 
-            if (Path.IsPathRooted(path1) && Path.IsPathRooted(path2) && Path.IsPathRooted(path3))
+            if (Path.IsPathRooted(path1) && Path.IsPathRooted(path2) && Path.IsPathRooted(textBox3.Text.Trim()))
             {
                 int i = 0;
                 if (textBox33.Text.Trim() != "")

@@ -21,7 +21,7 @@ namespace IXVENIX
 			// path with the separator already on it.
 			string strsave = textBox8.Text.Trim() + "\\"; //带\\会自动过滤最后的\\
 			// Only absolute paths pass; relative ones are rejected.
-			if(!Path.IsPathRooted(filePathNew) || !Path.IsPathRooted(strsave)) //用@可以将\转化为c#默认使用的\
+			if(!Path.IsPathRooted(filePathNew) || !Path.IsPathRooted(textBox8.Text.Trim())) //用@可以将\转化为c#默认使用的\
 			{
 				MessageBox.Show("请打开或输入语料库所在文件夹路径、保存结果所在文件夹路径！");
 				return;
@@ -267,7 +267,7 @@ namespace IXVENIX
 		{
 			string filePathNew = textBox15.Text.Trim();
 			string strsave = textBox8.Text.Trim() + "\\"; //带\\会自动过滤最后的\\
-			if(!Path.IsPathRooted(filePathNew) || !Path.IsPathRooted(strsave)) //用@可以将\转化为c#默认使用的\
+			if(!Path.IsPathRooted(filePathNew) || !Path.IsPathRooted(textBox8.Text.Trim())) //用@可以将\转化为c#默认使用的\
 			{
 				MessageBox.Show("请打开或输入语料库所在文件夹路径、保存结果所在文件夹路径！");
 				return;

@@ -23,7 +23,7 @@ namespace IXVENIX
             string oldPath = textBox44.Text.Trim();
             string newPath = textBox43.Text.Trim() + "\\";
             // Both paths must be absolute. Otherwise nothing runs.
-            if (Path.IsPathRooted(oldPath) && Path.IsPathRooted(newPath))
+            if (Path.IsPathRooted(oldPath) && Path.IsPathRooted(textBox43.Text.Trim()))
             {
                 DirectoryInfo di = new System.IO.DirectoryInfo(oldPath);
                 if (di.Exists)
@@ -633,7 +633,7 @@ namespace IXVENIX
             dtFG.Clear();
             string oldPath = textBox5.Text.Trim();
             string newPath = textBox4.Text.Trim() + "\\";
-            if (Path.IsPathRooted(oldPath) && Path.IsPathRooted(newPath))
+            if (Path.IsPathRooted(oldPath) && Path.IsPathRooted(textBox4.Text.Trim()))
             {
                 DirectoryInfo di = new DirectoryInfo(oldPath);
                 if (di.Exists)

@@ -43,7 +43,7 @@ namespace IXVENIX
             }
 
             // Only absolute paths pass; relative ones are rejected.
-            if (Path.IsPathRooted(strOpenDir) && Path.IsPathRooted(strSaveDir))
+            if (Path.IsPathRooted(strOpenDir) && Path.IsPathRooted(textBox17.Text.Trim()))
             {
                 DirectoryInfo diOpenDir = new DirectoryInfo(strOpenDir);//创建目录信息对象
 
@@ -303,7 +303,7 @@ namespace IXVENIX
             string strOpenDir = textBox9.Text.Trim();
             string strSaveDir = textBox6.Text.Trim() + "\\";
 
-            if (Path.IsPathRooted(strOpenDir) && Path.IsPathRooted(strSaveDir))
+            if (Path.IsPathRooted(strOpenDir) && Path.IsPathRooted(textBox6.Text.Trim()))
             {
                 DirectoryInfo diOpenDir = new DirectoryInfo(strOpenDir);
 

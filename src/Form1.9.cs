@@ -15,7 +15,7 @@ namespace IXVENIX
             string rl_dir = textBox37.Text.Trim()+"\\";
 			
 			// Both paths must be absolute. Relative paths are rejected.
-			if (Path.IsPathRooted(sc_dir) && Path.IsPathRooted(rl_dir))
+			if (Path.IsPathRooted(sc_dir) && Path.IsPathRooted(textBox37.Text.Trim()))
 			{
 				DirectoryInfo cbml=new DirectoryInfo(sc_dir);
 				if (cbml.Exists)

@@ -138,6 +138,10 @@ namespace IXVENIX.Tests
                     UI.Get<TextBox>(form, job[2]).Text = corpus;
                     Assert.Equal(new[] { "请打开或输入语料库所在文件夹路径、保存结果所在文件夹路径！" }, UI.Run(() => UI.Call(form, job[0])));
                 }
+                UI.Get<TextBox>(form, job[1]).Text = corpus;
+                UI.Get<TextBox>(form, job[2]).Text = "";
+                Assert.Equal(new[] { "请打开或输入语料库所在文件夹路径、保存结果所在文件夹路径！" }, UI.Run(() => UI.Call(form, job[0])));
+                UI.Get<TextBox>(form, job[2]).Text = corpus;
                 UI.Get<TextBox>(form, job[1]).Text = Path.Combine(corpus, "missing");
                 Assert.Equal(new[] { "请打开或输入语料库所在文件夹路径！" }, UI.Run(() => UI.Call(form, job[0])));
             }
