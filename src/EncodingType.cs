@@ -8,10 +8,10 @@ namespace IXVENIX
     {
         public static Encoding GetType(string FILE_NAME)
         {
-            FileStream fs = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read);
-            Encoding r = GetType(fs);
-            fs.Close();
-            return r;
+            using (FileStream fs = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read))
+            {
+                return GetType(fs);
+            }
         }
 
         /// <summary>
@@ -32,16 +32,16 @@ namespace IXVENIX
             int.TryParse(fs.Length.ToString(), out int32_1);
             byte[] ss = r.ReadBytes(int32_1);
             // The UTF-8 scan runs before the BOM checks. Plain ASCII bytes pass it, so an ASCII
-            // file is reported as UTF-8.
-            if (IsUTF8Bytes(ss) || (ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
+            // file is reported as UTF-8. The BOM checks look only at the bytes the file has.
+            if (IsUTF8Bytes(ss) || (ss.Length > 2 && ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
             {
                 reVal = Encoding.UTF8;
             }
-            else if (ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
+            else if (ss.Length > 1 && ss[0] == 0xFE && ss[1] == 0xFF)
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+            else if (ss.Length > 1 && ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 reVal = Encoding.Unicode;
             }
@@ -87,11 +87,10 @@ namespace IXVENIX
                     charByteCounter--;
                 }
             }
-            // Throws, rather than returning false, when the data ends partway through a multi-byte
-            // character.
+            // Data that ends partway through a multi-byte character is not UTF-8.
             if (charByteCounter > 1)
             {
-                throw new Exception("非预期的byte格式");
+                return false;
             }
             return true;
         }

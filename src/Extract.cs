@@ -24,13 +24,12 @@ namespace IXVENIX
             // them.
             output = "";
             int leftIndex = input.IndexOf(strLeft);
-            // A left marker found at index 0 fails this test, so it is treated like a missing one.
-            if (leftIndex > 0)
+            if (leftIndex >= 0)
             {
                 int leftLength = strLeft.Length;
                 // The right marker is searched for only after the end of the left marker.
                 int rigthIndex = input.IndexOf(strRight, leftIndex + leftLength);
-                if (leftIndex > 0 && rigthIndex > 0 && (rigthIndex - (leftIndex + leftLength)) > 0)
+                if (leftIndex >= 0 && rigthIndex > 0 && (rigthIndex - (leftIndex + leftLength)) > 0)
                 {
                     output = input.Substring(leftIndex + leftLength, rigthIndex - (leftIndex + leftLength)).Trim();
                     // The regex runs before "&nbsp;" becomes a space, so the pattern sees the raw

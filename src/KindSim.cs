@@ -223,7 +223,10 @@ public class KindSim
             }
 
         }
-        resultSim = x / Math.Sqrt(xType1 * xType2);
+        if (xType2 != 0 && xType1 != 0)
+        {
+            resultSim = x / Math.Sqrt(xType1 * xType2);
+        }
     }
 
 }

@@ -57,6 +57,8 @@ namespace IXVENIX
                 Brush fore = new SolidBrush(Color.Gray);
                 g.DrawString("请输入......", font, fore, 1, 1);
                 g.Save();
+                font.Dispose();
+                fore.Dispose();
                 // i records whether the real text has already been repainted since the box was
                 // last empty. Reset it here so the next typed text clears the hint once.
                 i = 0;
@@ -72,9 +74,12 @@ namespace IXVENIX
                     Brush fore = new SolidBrush(this.ForeColor);
                     g.DrawString(this.Text, font, fore, 0, 0);
                     g.Save();
+                    font.Dispose();
+                    fore.Dispose();
                     i++;
                 }
             }
+            g.Dispose();
         }
     }
 

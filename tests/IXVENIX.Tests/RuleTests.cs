@@ -48,6 +48,12 @@ namespace IXVENIX.Tests
             Assert.Equal(Encoding.UTF8, EncodingType.GetType(utf8));
             Assert.Equal(Encoding.Unicode, EncodingType.GetType(utf16));
             Assert.Equal(Encoding.Default, EncodingType.GetType(gbk));
+            File.WriteAllText(utf16, "汉字", Encoding.Unicode);
+            Assert.Equal(Encoding.Unicode, EncodingType.GetType(utf16));
+            File.WriteAllBytes(utf16, new byte[] { 0xFF, 0xFE }); //只有 BOM 的空文件
+            Assert.Equal(Encoding.Unicode, EncodingType.GetType(utf16));
+            File.WriteAllBytes(gbk, new byte[] { 0x41, 0xE6, 0xB1 }); //末尾的字只有前两个字节
+            Assert.Equal(Encoding.Default, EncodingType.GetType(gbk));
         }
 
         [Fact]
@@ -61,7 +67,7 @@ namespace IXVENIX.Tests
             ext.extract("头<t>中文</t>尾", "<t>", "</x>", tags, out output);
             Assert.Equal("", output);
             ext.extract("<t>中文</t>尾", "<t>", "</t>", tags, out output);
-            Assert.Equal("", output);
+            Assert.Equal("中文", output);
             ext.extract(" <p>中文</p>&nbsp;", tags, out output);
             Assert.Equal("中文", output);
         }
@@ -117,6 +123,8 @@ namespace IXVENIX.Tests
             Assert.Equal(0.8, result, 12);
             sim.sim(new Hashtable { { "a", 1 }, { "b", 2 }, { "c", 9 } }, new Hashtable { { "a", 2 }, { "b", 4 } }, new ArrayList { "a", "b" }, out result);
             Assert.Equal(1.0, result, 12);
+            sim.sim(new Hashtable { { "a", 1 } }, new Hashtable { { "a", 2 } }, new ArrayList { "b" }, out result);
+            Assert.Equal(0.0, result);
         }
 
         [Fact]
