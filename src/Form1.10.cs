@@ -259,7 +259,8 @@ namespace IXVENIX
                         string strLine = textReader1.ReadLine().Trim();
                         // The header row fails this test and is never appended, so the rewritten
                         // file has no header line.
-                        if (strLine.IndexOf("Z值\t互信息\t共现次数\t词性") < 0)
+                        // Blank lines and lines with fewer than five fields are skipped.
+                        if (strLine.IndexOf("Z值\t互信息\t共现次数\t词性") < 0 && strLine.Split('\t').Length > 4)
                         {
                             //定位第一个制表符
                             int pp1 = strLine.IndexOf("\t");
@@ -570,6 +571,7 @@ namespace IXVENIX
                                     }
                                 }
                             }
+                            textReader1.Close();
                             //输出搭配词语按语义评价倾向分类结果
                             if (suanfa > 0)
                             {
@@ -729,6 +731,7 @@ namespace IXVENIX
                     }
                     else
                     {
+                        sWriter.Close(); bpWriter.Close(); ebWriter.Close(); eebWriter.Close();
                         MessageBox.Show("请打开已结抽取好的搭配文件列表所在文件夹路径！");
                     }
                 }
@@ -829,10 +832,15 @@ namespace IXVENIX
 
         private void checkBox13_CheckedChanged(object sender, EventArgs e)
         {
-            // Checking asks for a file every time; unchecking drops the custom list.
+            // Checking asks for a file every time, and cancelling the dialog unchecks the box again;
+            // unchecking drops the custom list.
             if (checkBox13.Checked)
             {
-                openFileDialog1.ShowDialog();
+                if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    checkBox13.Checked = false;
+                    return;
+                }
                 String fileName = Path.GetFileName(openFileDialog1.FileName);
                 string fileDir = Path.GetDirectoryName(openFileDialog1.FileName);
                 filePathCB = fileDir + "\\" + fileName;
@@ -849,6 +857,10 @@ namespace IXVENIX
                     {
                         string strLine = acd.ReadLine();
                         int zN = strLine.IndexOf("\t");//定位第一个制表符
+                        if (zN < 0)
+                        {
+                            continue; //空行或没有制表符的行
+                        }
                         string zS = strLine.Substring(0, zN);
                         // The key is the text before the first tab and the value is the rest of
                         // the line; for a repeated key the first line wins.
@@ -866,7 +878,10 @@ namespace IXVENIX
 
         private void button6_Click_1(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             String fileName = Path.GetFileName(openFileDialog1.FileName);
             string fileDir = Path.GetDirectoryName(openFileDialog1.FileName);
             filePathCB = fileDir + "\\" + fileName;
@@ -876,7 +891,10 @@ namespace IXVENIX
 
         private void button2_Click_1(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             String fileName = Path.GetFileName(openFileDialog1.FileName);
             string fileDir = Path.GetDirectoryName(openFileDialog1.FileName);
             filePathCB = fileDir + "\\" + fileName;

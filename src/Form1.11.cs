@@ -112,6 +112,10 @@ namespace IXVENIX
                 {
                     string NextChar = objReader.ReadLine();
                     int bbb002 = NextChar.IndexOf("\t");
+                    if (bbb002 < 0)
+                    {
+                        continue; //空行或没有制表符的行
+                    }
                     string bbb001 = NextChar.Substring(0, bbb002);  //词语
                     if (!htZLK.ContainsKey(bbb001))
                     {
@@ -432,11 +436,13 @@ namespace IXVENIX
                 {
                     StreamReader sr = new StreamReader(fileName, Encoding.GetEncoding(936));
                     strReadin = sr.ReadToEnd();
+                    sr.Close();
                 }
                 else
                 {
                     StreamReader sr = new StreamReader(fileName, Encoding.UTF8);
                     strReadin = sr.ReadToEnd();
+                    sr.Close();
                 }
 
                 richTextBox7.Text = strReadin;

@@ -37,6 +37,7 @@ namespace IXVENIX
                 if ((!int.TryParse(textBox24.Text, out iCount)))//如果不能转换成数字
                 {
                     MessageBox.Show("请正确输入数字！");
+                    return;
                 }
                 else
                     iCount = Convert.ToInt32(textBox24.Text.Trim());
@@ -186,6 +187,7 @@ namespace IXVENIX
                                 mmSeg.segment(htbDict1, reader.ReadToEnd(), 1, out htbTmp, out iWords);
                             else
                                 mmSeg.segment(htbDict2, reader.ReadToEnd(), 1, out htbTmp, out iWords);
+                            reader.Close();
 
                             // iWords comes from segmenting the raw text, so iWordsAll includes
                             // stop-word occurrences; only htbWF leaves them out.
@@ -325,8 +327,8 @@ namespace IXVENIX
                         int iFileOther = 0;
 
                         // The progress maximum comes from listExplorer, but the loop below walks
-                        // fileNames. display() fills both from the same scan, so display must have
-                        // run first.
+                        // fileNames, scanned again here from the open folder because other jobs
+                        // empty and refill it after display().
                         int iFilesCount = listExplorer.Items.Count;
                         this.Invoke(new InvokeHandler(() =>
                         {
@@ -355,6 +357,8 @@ namespace IXVENIX
                         this.Invoke(new InvokeHandler(() => { richTextBox7.Text = "  当前保存位置为：" + dirSave.ToString() + "。  当前打开文件夹为：" + strOpenDir; }));
                         SortedList htb = new SortedList();
                         //打开文件
+                        fileNames.Clear();
+                        ProcessDirectory(strOpenDir);
                         this.Invoke(new InvokeHandler(() => { label24.Text = fileNames.Count.ToString(); }));
                         int iPage = 0;
                      
@@ -371,11 +375,13 @@ namespace IXVENIX
                             {
                                 StreamReader reader = new StreamReader(filePathTiqu, System.Text.Encoding.GetEncoding(936));
                                 strText = reader.ReadToEnd();
+                                reader.Close();
                             }
                             else
                             {
                                 StreamReader reader = new StreamReader(filePathTiqu, System.Text.Encoding.UTF8);
                                 strText = reader.ReadToEnd();
+                                reader.Close();
                             }
 
                             // Files of 100 characters or fewer produce no output but still advance
@@ -463,7 +469,8 @@ namespace IXVENIX
                                 catch
                                 {
                                     // A file that throws is skipped silently; continue also skips
-                                    // the progress step below.
+                                    // the progress step below. Text already gathered for it is dropped.
+                                    sbTemp.Remove(0, sbTemp.Length);
                                     continue;
                                 }
                             }
@@ -623,7 +630,7 @@ namespace IXVENIX
             {
 
                 ListViewItem lvi = new ListViewItem();
-                lvi = listExplorer.Items.Add(o.ToString());
+                this.Invoke(new InvokeHandler(() => { lvi = listExplorer.Items.Add(o.ToString()); }));
                 this.Invoke(new InvokeHandler(() => { progressBar7.PerformStep(); }));
             }
             this.Invoke(new InvokeHandler(() => { listExplorer.EndUpdate(); }));
@@ -834,7 +841,7 @@ namespace IXVENIX
                             for (int i = 0; i < iLen; i++)
                             {
                                 string strSentence = mc[i].ToString().Trim();
-                                foreach (string keyS in keysS)
+                                foreach (string keyS in htbKeyWords.Keys)
                                 {
                                     if (keyS == "")
                                         continue;

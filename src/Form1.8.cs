@@ -41,9 +41,13 @@ namespace IXVENIX
                 string word2 = (this.textBox25.Text).Trim();
                 if (word1 != "" && word2 != "")
                 {
-                    // A non-numeric distance throws FormatException here, and an out-of-range one
-                    // throws OverflowException, before any file is read.
-                    int dis = Convert.ToInt32(this.textBox35.Text.Trim());
+                    // A distance that is not a whole number gets a message before any file is read.
+                    int dis;
+                    if (!int.TryParse(this.textBox35.Text.Trim(), out dis))
+                    {
+                        MessageBox.Show("请正确输入数字！");
+                        return;
+                    }
                     this.Invoke(new InvokeHandler(() =>
                     {
                         this.richTextBox1.Text = "打开的语料库为：" + path + "。   共有" + fileNames.Count + "个文件。";

@@ -48,6 +48,10 @@ namespace IXVENIX
 					{
 						string nxd=blqyw.ReadLine();
 						int bdw=nxd.IndexOf("\t");
+						if (bdw<0)
+						{
+							continue; //空行或没有制表符的行
+						}
               			// Column 2 is the tag. If a word lists several tags joined by 、, only the
               			// first is kept. f1>0 keeps a tag that starts with 、 whole.
               			string cxb=nxd.Substring(bdw+1,nxd.Length-bdw-1).Trim();

@@ -183,6 +183,9 @@ namespace IXVENIX.Tests
             Assert.Equal(2.2210 / Math.Sqrt(31), Convert.ToDouble(table.Rows[0][1]), 12);
             Assert.Equal(1.5521 / Math.Sqrt(31), Convert.ToDouble(table.Rows[2][1]), 12);
             Assert.Equal(3, Lines(output, "关键词聚类结果.txt").Length);
+            Set("textBox24", "三");
+            Assert.Equal(new[] { "请正确输入数字！" }, Run("keyWords"));
+            Assert.Equal(3, Lines(output, "关键词聚类结果.txt").Length);
         }
 
         [Fact]
@@ -207,6 +210,8 @@ namespace IXVENIX.Tests
             UI.Get<ComboBox>(form, "comboBox1").SelectedIndex = 1;
             Assert.Equal(new[] { "处理完成！" }, Run("searchD"));
             Assert.Equal("{[我们]}学习汉语。\t【来源】/a.txt", Read(output, "我们2-文化.txt").Trim());
+            Set("textBox35", "");
+            Assert.Equal(new[] { "请正确输入数字！" }, Run("searchD"));
         }
 
         [Fact]
@@ -253,6 +258,7 @@ namespace IXVENIX.Tests
                     if (c[1] != "Z值" && double.Parse(c[1]) > 1.5 && double.Parse(c[2]) > 4.5)
                         kept.Add(l);
                 }
+            File.AppendAllText(file, "\r\n\r\n"); //空行
             Set("textBox7", output);
             Set("textBox1", "4.5");
             Set("textBox28", "0");
@@ -305,6 +311,11 @@ namespace IXVENIX.Tests
             UI.Run(() => UI.Call(form, "display"));
             Assert.Equal(2, UI.Get<ListView>(form, "listExplorer").Items.Count);
             Assert.Equal("2", UI.Get<Label>(form, "label23").Text);
+            // Another job run in between empties the shared file list.
+            Set("textBox10", Corpus());
+            Set("textBox23", UI.TempDir());
+            Set("textBox11", "汉语");
+            Run("searchS");
 
             Set("textBox9", pages);
             Set("textBox6", output);
@@ -335,6 +346,13 @@ namespace IXVENIX.Tests
             string[] tagLines = File.ReadAllLines(tags);
             Assert.All(tagLines, l => Assert.True(l.IndexOf('\t') > 0, l));
             Assert.Equal("再来\tv", tagLines[tagLines.Length - 1]);
+            // A list that ends in a line break gets a blank line from the next append.
+            File.AppendAllText(dict, "\r\n");
+            Set("textBox32", "又来\tv");
+            UI.Call(form, "button33_Click_1", null, EventArgs.Empty);
+            Set("textBox32", "还来\tv");
+            UI.Call(form, "button33_Click_1", null, EventArgs.Empty);
+            Assert.Equal("还来\t12", File.ReadAllLines(dict)[before + 5]);
 
             // The next job reads both lists again.
             string output = UI.TempDir();
