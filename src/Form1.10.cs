@@ -27,7 +27,7 @@ namespace IXVENIX
         private void button31_Click(object sender, EventArgs e)
         {
             //必须用线程调用，避免窗口假死
-            ThreadStart ts = new ThreadStart(deleteZPH);
+            ThreadStart ts = new ThreadStart(() => { lock (fileNames) { deleteZPH(); } });
             Thread mythread = new Thread(ts);
             mythread.Priority = ThreadPriority.Normal;
             // deleteZPH reads its folder from textBox7, not from these fields, so clearing them
@@ -749,7 +749,7 @@ namespace IXVENIX
         private void button17_Click(object sender, EventArgs e)
         {
             //必须用线程调用
-            ThreadStart ts = new ThreadStart(LLJ);
+            ThreadStart ts = new ThreadStart(() => { lock (fileNames) { LLJ(); } });
             Thread mythread = new Thread(ts);
             mythread.Priority = ThreadPriority.Normal;
             mythread.Start();

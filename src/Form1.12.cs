@@ -16,7 +16,7 @@ namespace IXVENIX
         static Char[] chars = new Char[] { ',', ' ', '\t', '\r', '\n' }; //分割符
         static string filePathOpen = ""; //打开标注文本的路径
         static string filePathSave = ""; //保存分词结果的路径
-        static ArrayList fileNames = new ArrayList(); //需要训练的文件集
+        static ArrayList fileNames = new ArrayList(); //需要训练的文件集；用它的作业共用这一列表，作业线程锁住它，一次只运行一个
         static StringBuilder sbTemp = new StringBuilder(1000); //将分词加入的序列
 
         static byte[] Iv64 = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 }; //初始化向量（占位）

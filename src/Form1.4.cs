@@ -15,7 +15,7 @@ namespace IXVENIX
             richTextBox4.Text = "";
             // The comparison runs on a separate thread, so this handler returns at once. The two
             // static paths are cleared right after Start, not when the work ends.
-            System.Threading.ThreadStart myth = new System.Threading.ThreadStart(word);
+            System.Threading.ThreadStart myth = new System.Threading.ThreadStart(() => { lock (fileNames) { word(); } });
             System.Threading.Thread Thread_Info = new System.Threading.Thread(myth);
             Thread_Info.Priority = System.Threading.ThreadPriority.Normal;
             Thread_Info.Start();

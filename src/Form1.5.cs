@@ -531,7 +531,7 @@ namespace IXVENIX
 			if(checkBox1.Checked)
 			{
 				richTextBox10.Text = "";
-				ThreadStart BendiTs = new ThreadStart(wordFBZ);
+				ThreadStart BendiTs = new ThreadStart(() => { lock (fileNames) { wordFBZ(); } });
 				Thread Bt = new Thread(BendiTs);
 				Bt.Priority = ThreadPriority.Normal; //线程优先级
 				Bt.Start();
@@ -543,7 +543,7 @@ namespace IXVENIX
 			else
 			{
 				richTextBox10.Text = "";
-				ThreadStart BendiTs = new ThreadStart(wordFBC);
+				ThreadStart BendiTs = new ThreadStart(() => { lock (fileNames) { wordFBC(); } });
 				Thread Bt = new Thread(BendiTs);
 				Bt.Priority = ThreadPriority.Normal; //线程优先级
 				Bt.Start();
@@ -627,7 +627,7 @@ namespace IXVENIX
 		private void button36_Click(object sender, System.EventArgs e)
 		{
 			// Runs beida on its own thread, started the same way as the distribution runs.
-			ThreadStart BendiTs = new ThreadStart(beida);
+			ThreadStart BendiTs = new ThreadStart(() => { lock (fileNames) { beida(); } });
 			Thread Bt = new Thread(BendiTs);
 			Bt.Priority = ThreadPriority.Normal; //线程优先级
 			Bt.Start();

@@ -612,7 +612,7 @@ namespace IXVENIX
             richTextBox6.Text = "";
 
             // fenge runs on its own thread.
-            ThreadStart childref = new ThreadStart(fenge);
+            ThreadStart childref = new ThreadStart(() => { lock (fileNames) { fenge(); } });
             Thread firstsearchThread = new Thread(childref);
             firstsearchThread.Priority = ThreadPriority.Normal;
             firstsearchThread.Start();
@@ -831,7 +831,7 @@ namespace IXVENIX
         {
             dataGridView5.DataSource = null;
             // keyWords runs on its own thread.
-            ThreadStart childref = new ThreadStart(keyWords);
+            ThreadStart childref = new ThreadStart(() => { lock (fileNames) { keyWords(); } });
             Thread firstsearchThread = new Thread(childref);
             firstsearchThread.Priority = ThreadPriority.Normal;
             firstsearchThread.Start();

@@ -286,7 +286,7 @@ namespace IXVENIX
         /// </summary>
         private void button1_Click(object sender, System.EventArgs e)
         {
-            ThreadStart progThreadDele = new ThreadStart(builder);
+            ThreadStart progThreadDele = new ThreadStart(() => { lock (fileNames) { builder(); } });
             Thread thr = new Thread(progThreadDele);
             thr.Priority = ThreadPriority.Normal;
             thr.Start();
@@ -581,7 +581,7 @@ namespace IXVENIX
             // open() runs on the UI thread and sets filePathOpen before display starts reading it
             // on the worker thread.
             open();
-            ThreadStart progThreadDele = new ThreadStart(display);
+            ThreadStart progThreadDele = new ThreadStart(() => { lock (fileNames) { display(); } });
             Thread thr = new Thread(progThreadDele);
             thr.Priority = ThreadPriority.Normal;
             thr.Start();
@@ -750,14 +750,14 @@ namespace IXVENIX
         {
             if (checkBox9.Checked)
             {
-                ThreadStart progThreadDele = new ThreadStart(searchS);
+                ThreadStart progThreadDele = new ThreadStart(() => { lock (fileNames) { searchS(); } });
                 Thread thr = new Thread(progThreadDele);
                 thr.Priority = ThreadPriority.Normal;
                 thr.Start();
             }
             else
             {
-                ThreadStart progThreadDele = new ThreadStart(searchD);
+                ThreadStart progThreadDele = new ThreadStart(() => { lock (fileNames) { searchD(); } });
                 Thread thr = new Thread(progThreadDele);
                 thr.Priority = ThreadPriority.Normal;
                 thr.Start();

@@ -378,7 +378,7 @@ namespace IXVENIX
             // Cleared on the UI thread before the worker starts, so output from the new run is not
             // mixed with the old text.
             richTextBox10.Text = "";
-            ThreadStart pt1 = new ThreadStart(hanziBase);
+            ThreadStart pt1 = new ThreadStart(() => { lock (fileNames) { hanziBase(); } });
             // IsBackground is left at its default of false, so this thread keeps the process alive
             // until hanziBase returns, even after the form closes.
             Thread t1 = new Thread(pt1);
