@@ -296,6 +296,7 @@ namespace IXVENIX
                             htbBSZ.Add(strCFT1, strCFT2);
                         this.Invoke(new InvokeHandler(() => { pBar1.PerformStep(); }));
                     }
+                    srRZTCHZ.Close();
                     #endregion
                     #region 初始化要用的资源代码
                     SortedList sortTotalBDF = new SortedList(); //标点符号
@@ -393,6 +394,7 @@ namespace IXVENIX
                             bool bl_bsz = false;
                             srTXT.BaseStream.Seek(0, SeekOrigin.Begin);
                             string strSource = srTXT.ReadToEnd(); //一次性把全部字符读出来
+                            srTXT.Close();
                             // Trim removes whitespace only at both ends. Line breaks and spaces
                             // inside the text are still counted, as other characters.
                             string strProcess = strSource.Trim(); //去掉文本中首尾的空格

@@ -98,13 +98,18 @@ namespace IXVENIX
                         {
                             linetmp = linetmp.Substring(0, j);
                         }
-                        // Hashtable.Add throws ArgumentException on a repeated key, so each word
-                        // may appear only once in list 1. The same holds for htT2 below.
+                        // A repeated word keeps its first rank and its later lines are skipped. The
+                        // same holds for htT2 below.
+                        if (htT1.ContainsKey(linetmp))
+                        {
+                            continue;
+                        }
                         htT1.Add(linetmp, m);
                         m++;
                     }
                 }
                 #endregion
+                sr1.Close();
                 m = 1;
                 Hashtable htT2 = new Hashtable();
                 code = EncodingType.GetType(path2);
@@ -125,6 +130,10 @@ namespace IXVENIX
                         {
                             linetmp = linetmp.Substring(0, j);
                         }
+                        if (htT2.ContainsKey(linetmp))
+                        {
+                            continue;
+                        }
                         htT2.Add(linetmp, m);
                         // 10000000 stands in as the list 1 rank of a word list 1 lacks. The ratio
                         // then comes out very small, and the row can be recognised later by that
@@ -144,6 +153,7 @@ namespace IXVENIX
                     }
                 }
                 #endregion
+                sr2.Close();
                 #region 对slT按Value从小到大排序
                 HtbSort mySort = new HtbSort();
                 ArrayList alSortedList = new ArrayList();
@@ -155,13 +165,13 @@ namespace IXVENIX
                 {
                     dtPXB21.Columns.Add(new DataColumn("词语", System.Type.GetType("System.String")));
                 }
-                if (!dtPXB21.Columns.Contains("1_" + name2 + "频序"))
+                if (!dtPXB21.Columns.Contains("2_" + name2 + "频序"))
                 {
-                    dtPXB21.Columns.Add(new DataColumn("1_" + name2 + "频序", System.Type.GetType("System.String")));
+                    dtPXB21.Columns.Add(new DataColumn("2_" + name2 + "频序", System.Type.GetType("System.String")));
                 }
-                if (!dtPXB21.Columns.Contains("2_" + name1 + "频序"))
+                if (!dtPXB21.Columns.Contains("1_" + name1 + "频序"))
                 {
-                    dtPXB21.Columns.Add(new DataColumn("2_" + name1 + "频序", System.Type.GetType("System.String")));
+                    dtPXB21.Columns.Add(new DataColumn("1_" + name1 + "频序", System.Type.GetType("System.String")));
                 }
                 if (!dtPXB21.Columns.Contains("2_" + name2 + "除以1_" + name1 + "的比值"))
                 {
@@ -214,7 +224,7 @@ namespace IXVENIX
 
                 FileStream fs = new FileStream(path3 + "2_" + name2 + "除以1_" + name1 + " 频序比结果.txt", FileMode.Create, FileAccess.Write);
                 StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
-                sw.WriteLine("词语\t1_" + name1 + "的频序\t2_" + name2 + "的频序\t2_" + name1 + "除以1_" + name2 + "的比值");
+                sw.WriteLine("词语\t2_" + name2 + "的频序\t1_" + name1 + "的频序\t2_" + name2 + "除以1_" + name1 + "的比值");
                 sw.WriteLine(sb.ToString());
                 sw.Flush();
                 sw.Close();
@@ -341,16 +351,21 @@ namespace IXVENIX
                 int i = 9999999;
                 if (textBox33.Text.Trim() != "")
                 {
-                    // A failed parse leaves i at 0. Here 0 is not mapped to the default, so a 0 or
-                    // unreadable entry stops both reading loops before their first line.
+                    // An unreadable entry gets a message and stops the run; 0 means no limit, as in
+                    // the rank ratio method.
                     if (!int.TryParse(textBox33.Text, out i))
                     {
                         MessageBox.Show("请正确输入数字！");
+                        return;
                     }
                     else
                     {
                         i = Convert.ToInt32(textBox33.Text.Trim());
                     }
+                }
+                if (i == 0)
+                {
+                    i = 9999999;
                 }
                 DirectoryInfo di = new DirectoryInfo(path3);
                 if (di.Exists != true)
@@ -365,7 +380,7 @@ namespace IXVENIX
                 string name1 = path1.Substring(q + 1, path1.Length - q - 5);
                 q = path2.LastIndexOfAny(new char[] { '\\', '/' });
                 string name2 = path2.Substring(q + 1, path2.Length - q - 5);
-                int m = 1;
+                int m = 0;
                 code = EncodingType.GetType(path1);
                 StreamReader sr1 = new StreamReader(path1, code);
                 sr1.BaseStream.Seek(0, SeekOrigin.Begin);
@@ -395,6 +410,10 @@ namespace IXVENIX
                             {
                                 B = linetmp.Substring(j + 1, linetmp.Length - j - 1);
                             }
+                            if (htT1.ContainsKey(A))
+                            {
+                                continue; //重复的词语只取第一行
+                            }
                             htT1.Add(A, B);
                             m++;
                         }
@@ -410,8 +429,7 @@ namespace IXVENIX
                 sr1.Close();
                 #endregion
                 Hashtable htT2 = new Hashtable();
-                // List 2 counts from 0 while list 1 counted from 1, so with the same limit i, list
-                // 2 reads i entries and list 1 reads i - 1.
+                // Both lists count from 0, so with the same limit i each reads i entries.
                 m = 0;
                 code = EncodingType.GetType(path2);
                 StreamReader sr2 = new StreamReader(path2, code);
@@ -440,6 +458,10 @@ namespace IXVENIX
                             {
                                 B = linetmp.Substring(j + 1, linetmp.Length - j - 1);
                             }
+                            if (htT2.ContainsKey(A))
+                            {
+                                continue; //重复的词语只取第一行
+                            }
                             htT2.Add(A, B);
                             // A word absent from list 1 gets frequency 0, so its difference equals
                             // its list 2 frequency. For 12 in list 2 and 5 in list 1, k = 7.
@@ -460,6 +482,7 @@ namespace IXVENIX
                     }
                 }
                 #endregion
+                sr2.Close();
                 #region 对slT按Value从大到小排序
                 HtbSort mySort = new HtbSort();
                 ArrayList alSortedList = new ArrayList();
@@ -700,8 +723,7 @@ namespace IXVENIX
                         {
                             linetmp = linetmp.Substring(0, j);
                         }
-                        // Repeated words are tolerated here, unlike in the other two methods; only
-                        // the first one enters the set.
+                        // Repeated words are tolerated here; only the first one enters the set.
                         if (!htT1.ContainsKey(linetmp))
                         {
                             htT1.Add(linetmp, 1);
@@ -755,6 +777,7 @@ namespace IXVENIX
                         m++;
                     }
                 }
+                sr2.Close();
                 #endregion
 
                 m = 0;
@@ -786,6 +809,7 @@ namespace IXVENIX
                         m++;
                     }
                 }
+                sr1b.Close();
                 #endregion
                 int q = path1.LastIndexOfAny(new char[] { '\\', '/' });
                 string name1 = path1.Substring(q + 1, path1.Length - q - 5);

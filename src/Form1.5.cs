@@ -87,6 +87,7 @@ namespace IXVENIX
 						arrFirstLine.Add(tmpstrRead);
 					}
 				}
+				sr.Close();
 			
 				//文件序号，从1开始
 				int iNUM = 1;
@@ -329,6 +330,7 @@ namespace IXVENIX
 						arrFirstLine.Add(tmpstrRead);
 					}
 				}
+				sr.Close();
 			
 				//文件序号，从1开始
 				int iNUM = 1;
@@ -554,7 +556,10 @@ namespace IXVENIX
 
 		private void button6_Click(object sender, System.EventArgs e)
 		{
-			openFileDialog1.ShowDialog();
+			if (openFileDialog1.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
 			string strCB = System.IO.Path.GetFileName(openFileDialog1.FileName); 
 			string strCBPath = System.IO.Path.GetDirectoryName(openFileDialog1.FileName);
 			// Joining the folder and the file name rebuilds the full path the dialog returned.
@@ -591,7 +596,10 @@ namespace IXVENIX
 
 		private void button2_Click(object sender, System.EventArgs e)
 		{//打开
-			openFileDialog1.ShowDialog();
+			if (openFileDialog1.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
 			string strCB = System.IO.Path.GetFileName(openFileDialog1.FileName); 
 			string strCBPath = System.IO.Path.GetDirectoryName(openFileDialog1.FileName);
 			filePathCB = strCBPath + "\\" + strCB;

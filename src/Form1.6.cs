@@ -225,7 +225,7 @@ namespace IXVENIX
                                 // The right context starts just after the closing marker. For
                                 // "a[b]cd" with bj2 "]", pos1 is 3 and Substring(4, 2) gives "cd".
                                 curr = currCurr.Substring(pos1 + bj2.Length, currCurr.Length - pos1 - bj2.Length);
-                                if (curr != "")
+                                if (curr.Trim() != "")
                                 {
                                     mm.segment(htCixingNew, curr, out text);
 

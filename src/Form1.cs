@@ -326,7 +326,7 @@ namespace IXVENIX
             InitializeComponent();
             //因为是线程开启的操作  加上这个属性就可以直接读取控件；改动控件则经 Invoke 交给界面线程，Mono 下在工作线程上改动控件会出错退出
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
-            string str = strCurrentDirectory + "\\help.chm";
+            string str = System.Environment.CurrentDirectory + "\\help.chm";
             helpProvider2.HelpNamespace = str;
 
         }
@@ -350,6 +350,7 @@ namespace IXVENIX
             {
                 System.Windows.Forms.MessageBox.Show(ione.Message);
             }
+            fm.Dispose();
         }
 
         //结束导出数据文件
@@ -369,6 +370,7 @@ namespace IXVENIX
             {
                 System.Windows.Forms.MessageBox.Show(ione.Message);
             }
+            fm.Dispose();
         }
 
 
@@ -394,6 +396,7 @@ namespace IXVENIX
             // Form2 is shown modally first, and the form's load does not go on until it closes.
             Form2 fm2 = new Form2();
             fm2.ShowDialog();
+            fm2.Dispose();
             // The working directory is read only after Form2 closes, so any change made to it
             // while that dialog was open shows up here.
             strCurrentDirectory = System.Environment.CurrentDirectory;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -49,13 +50,20 @@ namespace IXVENIX.Tests
             return File.ReadAllLines(Path.Combine(dir, name));
         }
 
+        /// <summary>作业结束后，它读过的文件不再被打开着。</summary>
+        static void Closed(string dir, string name)
+        {
+            using (File.Open(Path.Combine(dir, name), FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+        }
+
         [Fact]
         public void HanziBaseCountsCharactersAndSortsOutTraditionalOnes()
         {
-            string output = UI.TempDir();
-            Set("textBox13", Corpus());
+            string output = UI.TempDir(), corpus = Corpus();
+            Set("textBox13", corpus);
             Set("textBox12", output);
             Assert.Equal(new[] { "处理完成！" }, Run("hanziBase"));
+            Closed(Path.Combine(corpus, "sub"), "b.txt");
             string report = UI.Get<string>(form, "strZYBG");
             Assert.Contains("总文档数：2。", report);
             Assert.Contains("其中汉字（不含部首、标点和非汉字字符）总次数：45，汉字字种数：41。", report);
@@ -137,6 +145,8 @@ namespace IXVENIX.Tests
             string[] ratio = Lines(output, "1_l1除以2_l2 频序比结果.txt");
             Assert.Contains("老师\t3\t未出现\t独用", ratio);
             Assert.Contains("汉语\t2\t1\t2", ratio);
+            Assert.Equal(new[] { "词语\t2_l2的频序\t1_l1的频序\t2_l2除以1_l1的比值", "学校\t3\t未出现\t独用" }, Lines(output, "2_l2除以1_l1 频序比结果.txt").Take(2));
+            Assert.Equal("2_l2频序|1_l1频序", UI.Get<DataTable>(form, "dtPXB21").Columns[1].ColumnName + "|" + UI.Get<DataTable>(form, "dtPXB21").Columns[2].ColumnName);
             Assert.StartsWith("二者共用数：3。1_l1的独用数：1，独用比例：0.25。", Read(output, "二者共用_3.txt"));
             Assert.Equal("学校\t0.21\t3", Lines(output, "2_l2_独用1.txt")[0]);
             TabControl tabs = UI.Get<TabControl>(form, "tabControl4");
@@ -145,6 +155,25 @@ namespace IXVENIX.Tests
             DataTable table = (DataTable)UI.Get<DataGridView>(form, "dataGridView3").DataSource;
             Assert.Same(UI.Get<DataTable>(form, "dtPXB21"), table);
             Assert.Equal(4, table.Rows.Count);
+
+            // A limit of 2 reads two words from each list; an unreadable one stops the run.
+            Set("textBox33", "2");
+            Assert.Empty(UI.Run(() => UI.Call(form, "plc")));
+            Assert.Contains("汉语\t0.43\t0.32\t0.11", Lines(output, "2_l2减去1_l1 频率差结果.txt"));
+            Set("textBox33", "二");
+            Assert.Equal(new[] { "请正确输入数字！" }, UI.Run(() => UI.Call(form, "plc")));
+            Assert.Contains("汉语\t0.43\t0.32\t0.11", Lines(output, "2_l2减去1_l1 频率差结果.txt"));
+
+            // A repeated word keeps its first line.
+            Set("textBox33", "");
+            UI.Write(lists, "l1.txt", "学习\t0.4\t10\n学习\t0.3\t8\n汉语\t0.32\t8");
+            Assert.Empty(UI.Run(() =>
+            {
+                UI.Call(form, "plc");
+                UI.Call(form, "pxb");
+            }));
+            Assert.Contains("学习\t0.4\t0.29\t0.11", Lines(output, "1l1减去2l2 频率差结果.txt"));
+            Assert.Contains("汉语\t2\t1\t2", Lines(output, "1_l1除以2_l2 频序比结果.txt"));
         }
 
         [Fact]
@@ -156,12 +185,14 @@ namespace IXVENIX.Tests
             Set("textBox8", output);
             Check("checkBox4", true);
             Assert.Equal(new[] { "处理完成！" }, Run("wordFBZ"));
+            Closed(lists, "zi.txt");
             lists = UI.TempDir();
             UI.Write(lists, "ci.txt", "的\n了\n是\n新词");
             Set("textBox15", lists);
             Check("checkBox4", false);
             Check("checkBox18", true);
             Assert.Equal(new[] { "处理完成！" }, Run("wordFBC"));
+            Closed(lists, "ci.txt");
             string[] zi = Lines(output, "zi_在旧HSK汉字大纲中的分布.txt");
             Assert.Contains("数量\t1\t1\t1\t1\t0\t0\t0\t1", zi);
             Assert.Equal("學、", zi[Array.IndexOf(zi, "纲外字词如下：") + 1]);
@@ -218,7 +249,7 @@ namespace IXVENIX.Tests
         public void LeftAndRightCollocatesAreCountedAroundTheMarkers()
         {
             string corpus = UI.TempDir(), output = UI.TempDir();
-            UI.Write(corpus, "学习.txt", "我们[学习]汉语。\n他们认真[学习]文化。\n老师[学习]汉语。\n");
+            UI.Write(corpus, "学习.txt", "我们[学习]汉语。\n他们认真[学习]文化。\n老师[学习]汉语。\n我们[学习]  \n");
             // A job run before leaves its own files in the shared list.
             Set("textBox10", Corpus());
             Set("textBox23", UI.TempDir());
