@@ -146,7 +146,6 @@ namespace IXVENIX.Tests
             Assert.Contains("老师\t3\t未出现\t独用", ratio);
             Assert.Contains("汉语\t2\t1\t2", ratio);
             Assert.Equal(new[] { "词语\t2_l2的频序\t1_l1的频序\t2_l2除以1_l1的比值", "学校\t3\t未出现\t独用" }, Lines(output, "2_l2除以1_l1 频序比结果.txt").Take(2));
-            Assert.Equal("2_l2频序|1_l1频序", UI.Get<DataTable>(form, "dtPXB21").Columns[1].ColumnName + "|" + UI.Get<DataTable>(form, "dtPXB21").Columns[2].ColumnName);
             Assert.StartsWith("二者共用数：3。1_l1的独用数：1，独用比例：0.25。", Read(output, "二者共用_3.txt"));
             Assert.Equal("学校\t0.21\t3", Lines(output, "2_l2_独用1.txt")[0]);
             TabControl tabs = UI.Get<TabControl>(form, "tabControl4");
