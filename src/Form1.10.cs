@@ -579,7 +579,6 @@ namespace IXVENIX
                                 // adds no rows to any summary.
                                 StringBuilder sb = new StringBuilder(500);
                                 sb.EnsureCapacity(sb.Capacity);
-                                textReader1.Close();
                                 hs.sort(htpx3, htpx3.Count, out htpx4); //htpx4是总频排序
                                 htpx.Clear();
                                 hs.sort(ht5, ht5.Count, out htpx);

@@ -843,8 +843,6 @@ namespace IXVENIX
                                 string strSentence = mc[i].ToString().Trim();
                                 foreach (string keyS in htbKeyWords.Keys)
                                 {
-                                    if (keyS == "")
-                                        continue;
                                     // Only the first occurrence of a term in each sentence is
                                     // marked.
                                     int iSite = strSentence.IndexOf(keyS);
