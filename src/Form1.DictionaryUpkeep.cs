@@ -110,17 +110,17 @@ namespace IXVENIX
                 // duplicates in the file are ignored.
                 while (objReader.Peek() > -1)//字符串流读取直到结尾
                 {
-                    string NextChar = objReader.ReadLine();
-                    int bbb002 = NextChar.IndexOf("\t");
-                    if (bbb002 < 0)
+                    string strLine = objReader.ReadLine();
+                    int tabIndex = strLine.IndexOf("\t");
+                    if (tabIndex < 0)
                     {
                         continue; //空行或没有制表符的行
                     }
-                    string bbb001 = NextChar.Substring(0, bbb002);  //词语
-                    if (!htZLK.ContainsKey(bbb001))
+                    string strCi = strLine.Substring(0, tabIndex);  //词语
+                    if (!htZLK.ContainsKey(strCi))
                     {
-                        string bbb003 = NextChar.Substring(bbb002 + 1, NextChar.Length - bbb002 - 1);//读音
-                        htZLK.Add(bbb001, bbb003);
+                        string strValue = strLine.Substring(tabIndex + 1, strLine.Length - tabIndex - 1);//读音
+                        htZLK.Add(strCi, strValue);
                     }
                 }
                 objReader.Close();
@@ -132,17 +132,17 @@ namespace IXVENIX
                 objReader.BaseStream.Seek(0, SeekOrigin.Begin);
                 while (objReader.Peek() > -1)//字符串流读取直到结尾
                 {
-                    string NextChar = objReader.ReadLine();
-                    int bbb002 = NextChar.IndexOf("\t");
+                    string strLine = objReader.ReadLine();
+                    int tabIndex = strLine.IndexOf("\t");
                     // Unlike the pronunciation list, lines without a tab or starting with one are
                     // skipped here, and both word and part of speech are trimmed.
-                    if (bbb002 > 0)
+                    if (tabIndex > 0)
                     {
-                        string bbb001 = NextChar.Substring(0, bbb002).Trim();  //词语
-                        string bbb003 = NextChar.Substring(bbb002 + 1, NextChar.Length - bbb002 - 1).Trim();//词性
-                        if (!htSXK.ContainsKey(bbb001))
+                        string strCi = strLine.Substring(0, tabIndex).Trim();  //词语
+                        string strValue = strLine.Substring(tabIndex + 1, strLine.Length - tabIndex - 1).Trim();//词性
+                        if (!htSXK.ContainsKey(strCi))
                         {
-                            htSXK.Add(bbb001, bbb003);
+                            htSXK.Add(strCi, strValue);
                         }
                     }
                 }
@@ -163,43 +163,43 @@ namespace IXVENIX
                         {
                             if (strLine.IndexOf("|") < 0)
                             {
-                                int ccc001 = strLine.IndexOf("\t");
+                                int sepIndex = strLine.IndexOf("\t");
                                 // A separator at position 0 would give an empty word, so such
                                 // lines are skipped along with lines that have no tab.
-                                if (ccc001 > 0)
+                                if (sepIndex > 0)
                                 {
-                                    string ccc002 = strLine.Substring(0, ccc001); //词语
-                                    if (!htYYNR.ContainsKey(ccc002))
+                                    string strCi = strLine.Substring(0, sepIndex); //词语
+                                    if (!htYYNR.ContainsKey(strCi))
                                     {
-                                        htYYNR.Add(ccc002, strLine.Substring(ccc001+1, strLine.Length - ccc001-1));
+                                        htYYNR.Add(strCi, strLine.Substring(sepIndex+1, strLine.Length - sepIndex-1));
                                     }
-                                    if (!htZLK.ContainsKey(ccc002) && !htBZNR.ContainsKey(ccc002))
+                                    if (!htZLK.ContainsKey(strCi) && !htBZNR.ContainsKey(strCi))
                                     {
-                                        htBZNR.Add(ccc002, 12);
+                                        htBZNR.Add(strCi, 12);
                                     }
-                                    if (!htSXK.ContainsKey(ccc002) && !htCXNR.ContainsKey(ccc002))
+                                    if (!htSXK.ContainsKey(strCi) && !htCXNR.ContainsKey(strCi))
                                     {
-                                        htCXNR.Add(ccc002, strLine.Substring(ccc001 + 1, strLine.Length - ccc001 - 1));
+                                        htCXNR.Add(strCi, strLine.Substring(sepIndex + 1, strLine.Length - sepIndex - 1));
                                     }
                                 }
                             }
                             else
                             {
-                                int ccc001 = strLine.IndexOf("|");
-                                if (ccc001 > 0)
+                                int sepIndex = strLine.IndexOf("|");
+                                if (sepIndex > 0)
                                 {
-                                    string ccc002 = strLine.Substring(0, ccc001); //词语
-                                    if (!htYYNR.ContainsKey(ccc002))
+                                    string strCi = strLine.Substring(0, sepIndex); //词语
+                                    if (!htYYNR.ContainsKey(strCi))
                                     {
-                                        htYYNR.Add(ccc002, strLine.Substring(ccc001 + 1, strLine.Length - ccc001 - 1));
+                                        htYYNR.Add(strCi, strLine.Substring(sepIndex + 1, strLine.Length - sepIndex - 1));
                                     }
-                                    if (!htZLK.ContainsKey(ccc002) && !htBZNR.ContainsKey(ccc002))
+                                    if (!htZLK.ContainsKey(strCi) && !htBZNR.ContainsKey(strCi))
                                     {
-                                        htBZNR.Add(ccc002, 12);
+                                        htBZNR.Add(strCi, 12);
                                     }
-                                    if (!htSXK.ContainsKey(ccc002) && !htCXNR.ContainsKey(ccc002))
+                                    if (!htSXK.ContainsKey(strCi) && !htCXNR.ContainsKey(strCi))
                                     {
-                                        htCXNR.Add(ccc002, strLine.Substring(ccc001 + 1, strLine.Length - ccc001 - 1));
+                                        htCXNR.Add(strCi, strLine.Substring(sepIndex + 1, strLine.Length - sepIndex - 1));
                                     }
                                 }
                             }
@@ -216,28 +216,28 @@ namespace IXVENIX
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
                     while (objReader.Peek() > -1)//字符串流读取直到结尾
                     {
-                        string NextChar = objReader.ReadLine();
+                        string strLine = objReader.ReadLine();
                         // A "|" anywhere in the line takes priority; only lines with no "|" are
                         // split at the first tab.
-                        int ccc001 = NextChar.IndexOf("|");
-                        if (ccc001 < 0)
+                        int sepIndex = strLine.IndexOf("|");
+                        if (sepIndex < 0)
                         {
-                            ccc001 = NextChar.IndexOf("\t");
+                            sepIndex = strLine.IndexOf("\t");
                         }
-                        if (ccc001 > 0)
+                        if (sepIndex > 0)
                         {
-                            string ccc002 = NextChar.Substring(0, ccc001); //词语
-                            if (!htYYNR.ContainsKey(ccc002))
+                            string strCi = strLine.Substring(0, sepIndex); //词语
+                            if (!htYYNR.ContainsKey(strCi))
                             {
-                                htYYNR.Add(ccc002, NextChar.Substring(ccc001 + 1, NextChar.Length - ccc001 - 1));
+                                htYYNR.Add(strCi, strLine.Substring(sepIndex + 1, strLine.Length - sepIndex - 1));
                             }
-                            if (!htZLK.ContainsKey(ccc002) && !htBZNR.ContainsKey(ccc002))
+                            if (!htZLK.ContainsKey(strCi) && !htBZNR.ContainsKey(strCi))
                             {
-                                htBZNR.Add(ccc002, 12);
+                                htBZNR.Add(strCi, 12);
                             }
-                            if (!htSXK.ContainsKey(ccc002) && !htCXNR.ContainsKey(ccc002))
+                            if (!htSXK.ContainsKey(strCi) && !htCXNR.ContainsKey(strCi))
                             {
-                                htCXNR.Add(ccc002, NextChar.Substring(ccc001 + 1, NextChar.Length - ccc001 - 1));
+                                htCXNR.Add(strCi, strLine.Substring(sepIndex + 1, strLine.Length - sepIndex - 1));
                             }
                         }
                     }
@@ -299,15 +299,15 @@ namespace IXVENIX
                 objReader.BaseStream.Seek(0, SeekOrigin.Begin);
                 while (objReader.Peek() > -1)//字符串流读取直到结尾
                 {
-                    string NextChar = objReader.ReadLine();
-                    int bbb002 = NextChar.IndexOf("\t");
-                    if (bbb002 > 0)
+                    string strLine = objReader.ReadLine();
+                    int tabIndex = strLine.IndexOf("\t");
+                    if (tabIndex > 0)
                     {
-                        string bbb001 = NextChar.Substring(0, bbb002);  //词语
-                        if (!htALL.ContainsKey(bbb001))
+                        string strCi = strLine.Substring(0, tabIndex);  //词语
+                        if (!htALL.ContainsKey(strCi))
                         {
-                            string bbb003 = NextChar.Substring(bbb002 + 1, NextChar.Length - bbb002 - 1);
-                            htALL.Add(bbb001, bbb003);
+                            string strValue = strLine.Substring(tabIndex + 1, strLine.Length - tabIndex - 1);
+                            htALL.Add(strCi, strValue);
                         }
                     }
                 }
@@ -322,42 +322,42 @@ namespace IXVENIX
                         {
                             if (strLine.IndexOf("|") < 0)
                             {
-                                int ccc001 = strLine.IndexOf("\t");
-                                if (ccc001 > 0)
+                                int sepIndex = strLine.IndexOf("\t");
+                                if (sepIndex > 0)
                                 {
-                                    string ccc002 = strLine.Substring(0, ccc001); //词语
-                                    string ccc003 = strLine.Substring(ccc001 + 1, strLine.Length - ccc001 - 1);//读音
+                                    string strCi = strLine.Substring(0, sepIndex); //词语
+                                    string strValue = strLine.Substring(sepIndex + 1, strLine.Length - sepIndex - 1);//读音
                                     // This branch differs from the one above: a repeated word
                                     // overwrites its earlier value, so the last pasted or file
                                     // entry for a key wins.
-                                    if (!htALL.ContainsKey(ccc002))
+                                    if (!htALL.ContainsKey(strCi))
                                     {
-                                        htALL.Add(ccc002, ccc003);
-                                        builder.Append(ccc002 + "\t" + ccc003 + "\r\n");
+                                        htALL.Add(strCi, strValue);
+                                        builder.Append(strCi + "\t" + strValue + "\r\n");
                                     }
                                     else
                                     {
-                                        htALL[ccc002] = ccc003;
-                                        builder.Append(ccc002 + "\t" + ccc003 + "\r\n");
+                                        htALL[strCi] = strValue;
+                                        builder.Append(strCi + "\t" + strValue + "\r\n");
                                     }
                                 }
                             }
                             else
                             {
-                                int ccc001 = strLine.IndexOf("|");
-                                if (ccc001 > 0)
+                                int sepIndex = strLine.IndexOf("|");
+                                if (sepIndex > 0)
                                 {
-                                    string ccc002 = strLine.Substring(0, ccc001); //词语
-                                    string ccc003 = strLine.Substring(ccc001 + 1, strLine.Length - ccc001 - 1);//读音
-                                    if (!htALL.ContainsKey(ccc002))
+                                    string strCi = strLine.Substring(0, sepIndex); //词语
+                                    string strValue = strLine.Substring(sepIndex + 1, strLine.Length - sepIndex - 1);//读音
+                                    if (!htALL.ContainsKey(strCi))
                                     {
-                                        htALL.Add(ccc002, ccc003);
-                                        builder.Append(ccc002 + "\t" + ccc003 + "\r\n");
+                                        htALL.Add(strCi, strValue);
+                                        builder.Append(strCi + "\t" + strValue + "\r\n");
                                     }
                                     else
                                     {
-                                        htALL[ccc002] = ccc003;
-                                        builder.Append(ccc002 + "\t" + ccc003 + "\r\n");
+                                        htALL[strCi] = strValue;
+                                        builder.Append(strCi + "\t" + strValue + "\r\n");
                                     }
                                 }
                             }
@@ -374,25 +374,25 @@ namespace IXVENIX
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
                     while (objReader.Peek() > -1)//字符串流读取直到结尾
                     {
-                        string NextChar = objReader.ReadLine();
-                        int ccc001 = NextChar.IndexOf("|");
-                        if (ccc001 < 0)
+                        string strLine = objReader.ReadLine();
+                        int sepIndex = strLine.IndexOf("|");
+                        if (sepIndex < 0)
                         {
-                            ccc001 = NextChar.IndexOf("\t");
+                            sepIndex = strLine.IndexOf("\t");
                         }
-                        if (ccc001 > 0)
+                        if (sepIndex > 0)
                         {
-                            string ccc002 = NextChar.Substring(0, ccc001); //词语
-                            string ccc003 = NextChar.Substring(ccc001 + 1, NextChar.Length - ccc001 - 1);//读音
-                            if (!htALL.ContainsKey(ccc002))
+                            string strCi = strLine.Substring(0, sepIndex); //词语
+                            string strValue = strLine.Substring(sepIndex + 1, strLine.Length - sepIndex - 1);//读音
+                            if (!htALL.ContainsKey(strCi))
                             {
-                                htALL.Add(ccc002, ccc003);
-                                builder.Append(ccc002 + "\t" + ccc003 + "\r\n");
+                                htALL.Add(strCi, strValue);
+                                builder.Append(strCi + "\t" + strValue + "\r\n");
                             }
                             else
                             {
-                                htALL[ccc002] = ccc003;
-                                builder.Append(ccc002 + "\t" + ccc003 + "\r\n");
+                                htALL[strCi] = strValue;
+                                builder.Append(strCi + "\t" + strValue + "\r\n");
                             }
                         }
                     }
