@@ -21,16 +21,13 @@ namespace IXVENIX
         public static Encoding GetType(FileStream fs)
         {
 
-            byte[] Unicode = new byte[] { 0xFF, 0xFE, 0x41 };
-            byte[] UnicodeBIG = new byte[] { 0xFE, 0xFF, 0x00 };
-            byte[] UTF8 = new byte[] { 0xEF, 0xBB, 0xBF }; //带BOM
             Encoding reVal = Encoding.Default;
 
             BinaryReader r = new BinaryReader(fs, System.Text.Encoding.Default);
-            int int32_1;
+            int length;
             // A length above int.MaxValue fails to parse and leaves 0, so no bytes are read.
-            int.TryParse(fs.Length.ToString(), out int32_1);
-            byte[] ss = r.ReadBytes(int32_1);
+            int.TryParse(fs.Length.ToString(), out length);
+            byte[] ss = r.ReadBytes(length);
             // The UTF-8 scan runs before the BOM checks. Plain ASCII bytes pass it, so an ASCII
             // file is reported as UTF-8. The BOM checks look only at the bytes the file has.
             if (IsUTF8Bytes(ss) || (ss.Length > 2 && ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))

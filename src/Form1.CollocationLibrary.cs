@@ -225,7 +225,6 @@ namespace IXVENIX
             this.Invoke(new InvokeHandler(() => { richTextBox9.Text = "正在打开搭配文件列表。\r\n"; }));
             fileNames.Clear();
             ProcessDirectory(dir);
-            string t = "";
             this.Invoke(new InvokeHandler(() =>
             {
                 richTextBox9.Text = "共有" + fileNames.Count.ToString() + "个文件。\r\n";

@@ -304,7 +304,6 @@ namespace IXVENIX
             string[] fileEntries = Directory.GetFiles(targetDirectory);
             foreach (string fileName in fileEntries)
             {
-                FileInfo info = new FileInfo(fileName);
                 fileNames.Add(fileName);
             }
             // Subfolders are handled after this folder's files. The recursion goes as deep as the
