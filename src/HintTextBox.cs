@@ -7,12 +7,12 @@ namespace IXVENIX
     /// <summary>
     /// TextBox that paints a grey "请输入......" hint straight onto its window while it is empty.
     /// </summary>
-    public class UserControl1 : TextBox
+    public class HintTextBox : TextBox
     {
         private System.Windows.Forms.Timer timer;
-        private int i;
+        private int repaintCount;
 
-        public UserControl1()
+        public HintTextBox()
         {
             this.timer = new System.Windows.Forms.Timer();
             this.timer.Interval = 30;
@@ -59,15 +59,15 @@ namespace IXVENIX
                 g.Save();
                 font.Dispose();
                 fore.Dispose();
-                // i records whether the real text has already been repainted since the box was
-                // last empty. Reset it here so the next typed text clears the hint once.
-                i = 0;
+                // repaintCount records whether the real text has already been repainted since the
+                // box was last empty. Reset it here so the next typed text clears the hint once.
+                repaintCount = 0;
             }
             else
             {
                 // Clearing and redrawing happens only on the first change after being empty. Later
                 // changes leave painting to the TextBox itself.
-                if (i == 0)
+                if (repaintCount == 0)
                 {
                     g.Clear(textBox.BackColor);
                     Font font = new Font(this.Font.FontFamily, this.Font.Size, this.Font.Style);
@@ -76,7 +76,7 @@ namespace IXVENIX
                     g.Save();
                     font.Dispose();
                     fore.Dispose();
-                    i++;
+                    repaintCount++;
                 }
             }
             g.Dispose();
